@@ -1,0 +1,194 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Data;
+using System.Data.OleDb;
+using NCCQuiz.Entity;
+using System.Reflection;
+using NCCQuiz.Classi;
+
+namespace NCCQuiz.DAL
+{
+    /// <summary>
+    /// Data access for TRENDSIMULAZIONEESAME, the exam-simulation history.
+    /// </summary>
+    public class TrendEsame
+    {
+        /// <summary>
+        /// DATA is always set to the current day, whatever the item carries. Only Esatte and Errate
+        /// come from the item, concatenated as bare numbers. Returns the affected row count, or -1
+        /// on any exception.
+        /// </summary>
+        public int Insert(NCCQuiz.Entity.TrendEsame item)
+        {
+            int retval = 0;
+            System.Configuration.AppSettingsReader configurationAppSettings = new System.Configuration.AppSettingsReader();
+            try
+            {
+                using (HelperDBAccess db = new HelperDBAccess())
+                {
+                    System.Text.StringBuilder sql = new System.Text.StringBuilder("INSERT INTO TRENDSIMULAZIONEESAME (DATA, ESATTE,ERRATE) ");
+                    // DateTime.Now.Date drops the time of day, so HH:mm always renders as 00:00.
+                    // The '/' in the format is replaced by the current culture's date separator.
+                    // The text is day first, then month.
+                    sql.Append("VALUES('"+DateTime.Now.Date.ToString("dd/MM/yyyy HH:mm")+"'," + item.Esatte + "," + item.Errate + ")");
+                    retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
+                }
+
+                return retval;
+            }
+            catch (Exception ex)
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// Returns the rows whose TrendID lies within 5 of the highest one, newest DATA first, or
+        /// null if no reader was obtained.
+        /// </summary>
+        public List<NCCQuiz.Entity.TrendEsame> getTrendEsame()
+        {
+            List<NCCQuiz.Entity.TrendEsame> article = new List<NCCQuiz.Entity.TrendEsame>();
+            NCCQuiz.Entity.TrendEsame item = null;
+
+            using (HelperDBAccess db = new HelperDBAccess())
+            {
+                System.Text.StringBuilder sql = new System.Text.StringBuilder();
+                // For example, with MAX(TrendID) = 20 this returns IDs 16 to 20. Because every
+                // DATA value is midnight, runs from the same day tie in the ORDER BY, and their
+                // relative order is not fixed. An empty table yields an empty list.
+                sql.Append("SELECT * FROM [TRENDSIMULAZIONEESAME] WHERE [TrendID] > (SELECT MAX([TrendID]) - 5 FROM [TRENDSIMULAZIONEESAME]) ORDER BY DATA DESC");
+                using (OleDbDataReader reader = db.ExecuteReader(sql.ToString(), System.Data.CommandType.Text, null))
+                {
+                    if (reader == null)
+                        return null;
+
+                    while (reader.Read())
+                    {
+                        item = new NCCQuiz.Entity.TrendEsame();
+
+                        // Every property of Entity.TrendEsame needs a column of the same name, or
+                        // GetOrdinal throws out of the method.
+                        foreach (PropertyInfo column in item.GetType().GetProperties())
+                        {
+                            int index = reader.GetOrdinal(column.Name);
+                            PropertyInfo temp = item.GetType().GetProperty(column.Name);
+                            if (!reader.IsDBNull(index))
+                            {
+                                try
+                                {
+                                    temp.SetValue(item, reader.GetValue(index), null);
+                                }
+                                catch (Exception ex)
+                                {
+                                }
+                            }
+                            else
+                            {
+                                try
+                                {
+                                    // A database NULL becomes empty string, 0, false or null
+                                    // according to the property type. Assignment failures are
+                                    // ignored.
+                                    switch (column.PropertyType.Name)
+                                    {
+                                        case "String":
+                                            temp.SetValue(item, string.Empty, null);
+                                            break;
+                                        case "DateTime":
+                                            temp.SetValue(item, null, null);
+                                            break;
+                                        case "Int":
+                                            temp.SetValue(item, 0, null);
+                                            break;
+                                        case "Int32":
+                                            temp.SetValue(item, 0, null);
+                                            break;
+                                        case "Double":
+                                            temp.SetValue(item, 0, null);
+                                            break;
+                                        case "Single":
+                                            temp.SetValue(item, 0, null);
+                                            break;
+                                        case "Boolean":
+                                            temp.SetValue(item, false, null);
+                                            break;
+                                        case "Nullable`1":
+                                            temp.SetValue(item, null, null);
+                                            break;
+                                        default:
+                                            temp.SetValue(item, 0, null);
+                                            break;
+                                    }
+                                }
+                                catch (Exception ex)
+                                {
+
+                                }
+                            }
+                        }
+
+                        article.Add(item);
+                    }
+
+                    return article;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Clears the whole simulation history. Returns the number of rows removed, or -1 on any
+        /// exception.
+        /// </summary>
+        public int Delete()
+        {
+            int retval = 0;
+            System.Configuration.AppSettingsReader configurationAppSettings = new System.Configuration.AppSettingsReader();
+            try
+            {
+                using (HelperDBAccess db = new HelperDBAccess())
+                {
+                    System.Text.StringBuilder sql = new System.Text.StringBuilder("DELETE FROM TRENDSIMULAZIONEESAME ");
+
+                    retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
+
+                }
+
+                return retval;
+            }
+            catch (Exception ex)
+            {
+                return -1;
+            }
+        }
+        /// <summary>
+        /// Dispose the component
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Dispose the component
+        /// </summary>
+        /// <param name="disposing">True disposing, all the others false to recall destructor</param>
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing == true)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The finalizer calls Dispose(false), which also does nothing.
+        /// </summary>
+        ~TrendEsame()
+        {
+            Dispose(false);
+        }
+    }
+}

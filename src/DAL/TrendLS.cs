@@ -1,0 +1,188 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using System.Data;
+using System.Data.OleDb;
+using NCCQuiz.Entity;
+using System.Reflection;
+using NCCQuiz.Classi;
+
+namespace NCCQuiz.DAL
+{
+    /// <summary>
+    /// Data access for the TrendLS table, which has the same ESATTE/ERRATE layout as TREND.
+    /// </summary>
+    public class TrendLS
+    {
+        /// <summary>
+        /// Esatte and Errate are concatenated as bare numbers. Returns the affected row count, or
+        /// -1 on any exception.
+        /// </summary>
+        public int Insert(NCCQuiz.Entity.TrendLS item)
+        {
+            int retval = 0;
+            System.Configuration.AppSettingsReader configurationAppSettings = new System.Configuration.AppSettingsReader();
+            try
+            {
+                using (HelperDBAccess db = new HelperDBAccess())
+                {
+                    System.Text.StringBuilder sql = new System.Text.StringBuilder("INSERT INTO TrendLS (ESATTE,ERRATE) ");
+                    sql.Append("VALUES(" + item.Esatte + "," + item.Errate + ")");
+                    retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
+                }
+
+                return retval;
+            }
+            catch (Exception ex)
+            {
+                return -1;
+            }
+        }
+
+        /// <summary>
+        /// Returns the rows whose IDTrend lies within 10 of the highest one, or null if no reader
+        /// was obtained.
+        /// </summary>
+        public List<NCCQuiz.Entity.TrendLS> getTrendLS()
+        {
+            List<NCCQuiz.Entity.TrendLS> article = new List<NCCQuiz.Entity.TrendLS>();
+            NCCQuiz.Entity.TrendLS item = null;
+
+            using (HelperDBAccess db = new HelperDBAccess())
+            {
+                System.Text.StringBuilder sql = new System.Text.StringBuilder();
+                // For example, with MAX(IDTrend) = 30 this returns IDs 21 to 30, or fewer where
+                // IDs are missing. An empty table yields an empty list. There is no ORDER BY.
+                sql.Append("SELECT * FROM [TrendLS] WHERE [IDTrend] > (SELECT MAX([IDTrend]) - 10 FROM [TrendLS])");
+                using (OleDbDataReader reader = db.ExecuteReader(sql.ToString(), System.Data.CommandType.Text, null))
+                {
+                    if (reader == null)
+                        return null;
+
+                    while (reader.Read())
+                    {
+                        item = new NCCQuiz.Entity.TrendLS();
+
+                        // Every property of Entity.TrendLS needs a column of the same name in
+                        // TrendLS.
+                        foreach (PropertyInfo column in item.GetType().GetProperties())
+                        {
+                            int index = reader.GetOrdinal(column.Name);
+                            PropertyInfo temp = item.GetType().GetProperty(column.Name);
+                            if (!reader.IsDBNull(index))
+                            {
+                                try
+                                {
+                                    temp.SetValue(item, reader.GetValue(index), null);
+                                }
+                                catch (Exception ex)
+                                {
+                                }
+                            }
+                            else
+                            {
+                                try
+                                {
+                                    // A database NULL becomes empty string, 0, false or null
+                                    // according to the property type. Assignment failures are
+                                    // ignored.
+                                    switch (column.PropertyType.Name)
+                                    {
+                                        case "String":
+                                            temp.SetValue(item, string.Empty, null);
+                                            break;
+                                        case "DateTime":
+                                            temp.SetValue(item, null, null);
+                                            break;
+                                        case "Int":
+                                            temp.SetValue(item, 0, null);
+                                            break;
+                                        case "Int32":
+                                            temp.SetValue(item, 0, null);
+                                            break;
+                                        case "Double":
+                                            temp.SetValue(item, 0, null);
+                                            break;
+                                        case "Single":
+                                            temp.SetValue(item, 0, null);
+                                            break;
+                                        case "Boolean":
+                                            temp.SetValue(item, false, null);
+                                            break;
+                                        case "Nullable`1":
+                                            temp.SetValue(item, null, null);
+                                            break;
+                                        default:
+                                            temp.SetValue(item, 0, null);
+                                            break;
+                                    }
+                                }
+                                catch (Exception ex)
+                                {
+
+                                }
+                            }
+                        }
+
+                        article.Add(item);
+                    }
+
+                    return article;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Clears the whole table. Returns the number of rows removed, or -1 on any exception.
+        /// </summary>
+        public int Delete()
+        {
+            int retval = 0;
+            System.Configuration.AppSettingsReader configurationAppSettings = new System.Configuration.AppSettingsReader();
+            try
+            {
+                using (HelperDBAccess db = new HelperDBAccess())
+                {
+                    System.Text.StringBuilder sql = new System.Text.StringBuilder("DELETE FROM TrendLS ");
+
+                    retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
+
+                }
+
+                return retval;
+            }
+            catch (Exception ex)
+            {
+                return -1;
+            }
+        }
+        /// <summary>
+        /// Dispose the component
+        /// </summary>
+        public void Dispose()
+        {
+            Dispose(true);
+            System.GC.SuppressFinalize(this);
+        }
+
+        /// <summary>
+        /// Dispose the component
+        /// </summary>
+        /// <param name="disposing">True disposing, all the others false to recall destructor</param>
+        protected virtual void Dispose(bool disposing)
+        {
+            if (disposing == true)
+            {
+            }
+        }
+
+        /// <summary>
+        /// The finalizer calls Dispose(false), which also does nothing.
+        /// </summary>
+        ~TrendLS()
+        {
+            Dispose(false);
+        }
+    }
+}

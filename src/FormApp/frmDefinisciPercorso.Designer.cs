@@ -1,0 +1,209 @@
+namespace NCCQuiz.FormApp
+{
+    partial class frmDefinisciPercorso
+    {
+        /// <summary>
+        /// Variabile di progettazione necessaria.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+
+        /// <summary>
+        /// Pulire le risorse in uso.
+        /// </summary>
+        /// <param name="disposing">true se le risorse gestite devono essere eliminate; false in caso contrario.</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmDefinisciPercorso));
+            this.toolStrip = new System.Windows.Forms.ToolStrip();
+            this.btnNuovo = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnSalva = new System.Windows.Forms.ToolStripButton();
+            this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.btnElimina = new System.Windows.Forms.ToolStripButton();
+            this.gpElenco = new System.Windows.Forms.GroupBox();
+            this.dgvPercorsi = new System.Windows.Forms.DataGridView();
+            this.gpDettaglio = new System.Windows.Forms.GroupBox();
+            this.txtID = new System.Windows.Forms.TextBox();
+            this.label5 = new System.Windows.Forms.Label();
+            this.txtNome = new System.Windows.Forms.TextBox();
+            this.label2 = new System.Windows.Forms.Label();
+            this.toolStrip.SuspendLayout();
+            this.gpElenco.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPercorsi)).BeginInit();
+            this.gpDettaglio.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // toolStrip
+            // 
+            this.toolStrip.AutoSize = false;
+            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnNuovo,
+            this.toolStripSeparator1,
+            this.btnSalva,
+            this.toolStripSeparator2,
+            this.btnElimina});
+            this.toolStrip.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip.Name = "toolStrip";
+            this.toolStrip.Size = new System.Drawing.Size(691, 29);
+            this.toolStrip.TabIndex = 5;
+            this.toolStrip.Text = "toolStrip1";
+            // 
+            // btnNuovo
+            // 
+            this.btnNuovo.Image = global::NCCQuiz.Properties.Resources._new;
+            this.btnNuovo.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnNuovo.Name = "btnNuovo";
+            this.btnNuovo.Size = new System.Drawing.Size(63, 26);
+            this.btnNuovo.Text = "Nuovo";
+            this.btnNuovo.Click += new System.EventHandler(this.btnNuovo_Click);
+            // 
+            // toolStripSeparator1
+            // 
+            this.toolStripSeparator1.Name = "toolStripSeparator1";
+            this.toolStripSeparator1.Size = new System.Drawing.Size(6, 29);
+            // 
+            // btnSalva
+            // 
+            this.btnSalva.Image = global::NCCQuiz.Properties.Resources.save;
+            this.btnSalva.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnSalva.Name = "btnSalva";
+            this.btnSalva.Size = new System.Drawing.Size(54, 26);
+            this.btnSalva.Text = "Salva";
+            this.btnSalva.Click += new System.EventHandler(this.btnSalva_Click);
+            // 
+            // toolStripSeparator2
+            // 
+            this.toolStripSeparator2.Name = "toolStripSeparator2";
+            this.toolStripSeparator2.Size = new System.Drawing.Size(6, 29);
+            // 
+            // btnElimina
+            // 
+            this.btnElimina.Image = global::NCCQuiz.Properties.Resources.delete;
+            this.btnElimina.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnElimina.Name = "btnElimina";
+            this.btnElimina.Size = new System.Drawing.Size(66, 26);
+            this.btnElimina.Text = "Elimina";
+            this.btnElimina.Click += new System.EventHandler(this.btnElimina_Click);
+            // 
+            // gpElenco
+            // 
+            this.gpElenco.Controls.Add(this.dgvPercorsi);
+            this.gpElenco.Location = new System.Drawing.Point(5, 32);
+            this.gpElenco.Name = "gpElenco";
+            this.gpElenco.Size = new System.Drawing.Size(681, 237);
+            this.gpElenco.TabIndex = 6;
+            this.gpElenco.TabStop = false;
+            this.gpElenco.Text = "Elenco";
+            // 
+            // dgvPercorsi
+            // 
+            this.dgvPercorsi.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvPercorsi.Location = new System.Drawing.Point(10, 28);
+            this.dgvPercorsi.MultiSelect = false;
+            this.dgvPercorsi.Name = "dgvPercorsi";
+            this.dgvPercorsi.ReadOnly = true;
+            this.dgvPercorsi.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
+            this.dgvPercorsi.Size = new System.Drawing.Size(665, 193);
+            this.dgvPercorsi.TabIndex = 2;
+            this.dgvPercorsi.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPercorsi_CellContentClick);
+            this.dgvPercorsi.RowEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvPercorsi_RowEnter);
+            // 
+            // gpDettaglio
+            // 
+            this.gpDettaglio.Controls.Add(this.txtID);
+            this.gpDettaglio.Controls.Add(this.label5);
+            this.gpDettaglio.Controls.Add(this.txtNome);
+            this.gpDettaglio.Controls.Add(this.label2);
+            this.gpDettaglio.Location = new System.Drawing.Point(5, 275);
+            this.gpDettaglio.Name = "gpDettaglio";
+            this.gpDettaglio.Size = new System.Drawing.Size(681, 96);
+            this.gpDettaglio.TabIndex = 7;
+            this.gpDettaglio.TabStop = false;
+            this.gpDettaglio.Text = "Dettaglio";
+            // 
+            // txtID
+            // 
+            this.txtID.Location = new System.Drawing.Point(83, 27);
+            this.txtID.Name = "txtID";
+            this.txtID.ReadOnly = true;
+            this.txtID.Size = new System.Drawing.Size(126, 22);
+            this.txtID.TabIndex = 3;
+            // 
+            // label5
+            // 
+            this.label5.AutoSize = true;
+            this.label5.Location = new System.Drawing.Point(10, 30);
+            this.label5.Name = "label5";
+            this.label5.Size = new System.Drawing.Size(25, 14);
+            this.label5.TabIndex = 6;
+            this.label5.Text = "ID :";
+            // 
+            // txtNome
+            // 
+            this.txtNome.Location = new System.Drawing.Point(83, 55);
+            this.txtNome.Name = "txtNome";
+            this.txtNome.Size = new System.Drawing.Size(592, 22);
+            this.txtNome.TabIndex = 4;
+            // 
+            // label2
+            // 
+            this.label2.AutoSize = true;
+            this.label2.Location = new System.Drawing.Point(10, 58);
+            this.label2.Name = "label2";
+            this.label2.Size = new System.Drawing.Size(45, 14);
+            this.label2.TabIndex = 0;
+            this.label2.Text = "Nome :";
+            // 
+            // frmDefinisciPercorso
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(691, 377);
+            this.Controls.Add(this.gpDettaglio);
+            this.Controls.Add(this.gpElenco);
+            this.Controls.Add(this.toolStrip);
+            this.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmDefinisciPercorso";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Definisci Percorso";
+            this.Load += new System.EventHandler(this.frmDefinisciPercorso_Load);
+            this.toolStrip.ResumeLayout(false);
+            this.toolStrip.PerformLayout();
+            this.gpElenco.ResumeLayout(false);
+            ((System.ComponentModel.ISupportInitialize)(this.dgvPercorsi)).EndInit();
+            this.gpDettaglio.ResumeLayout(false);
+            this.gpDettaglio.PerformLayout();
+            this.ResumeLayout(false);
+
+        }
+
+        private System.Windows.Forms.ToolStrip toolStrip;
+        private System.Windows.Forms.ToolStripButton btnNuovo;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
+        private System.Windows.Forms.ToolStripButton btnSalva;
+        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
+        private System.Windows.Forms.ToolStripButton btnElimina;
+        private System.Windows.Forms.GroupBox gpElenco;
+        private System.Windows.Forms.DataGridView dgvPercorsi;
+        private System.Windows.Forms.GroupBox gpDettaglio;
+        private System.Windows.Forms.TextBox txtID;
+        private System.Windows.Forms.Label label5;
+        private System.Windows.Forms.TextBox txtNome;
+        private System.Windows.Forms.Label label2;
+
+
+    }
+}
