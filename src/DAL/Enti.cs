@@ -228,9 +228,9 @@ namespace NCCQuiz.DAL {
         /// is normally at most one row. The list is empty when the body does not exist or its IDVIA
         /// matches no street.
         /// </summary>
-        public List<Vie> getViaEnte(int IDEnte) {
-            List<Vie> items = new List<Vie>();
-            Vie item = null;
+        public List<Entity.Vie> getViaEnte(int IDEnte) {
+            List<Entity.Vie> items = new List<Entity.Vie>();
+            Entity.Vie item = null;
 
             using (HelperDBAccess helper = new HelperDBAccess()) {
                 StringBuilder sbSql = new StringBuilder();
@@ -247,7 +247,7 @@ namespace NCCQuiz.DAL {
                         return null;
 
                     while (orDataReader.Read()) {
-                        item = new Vie();
+                        item = new Entity.Vie();
                         foreach (System.Reflection.PropertyInfo myProperty in item.GetType().GetProperties()) {
                             int ord = orDataReader.GetOrdinal(myProperty.Name);
                             System.Reflection.PropertyInfo pi = item.GetType().GetProperty(myProperty.Name);

@@ -162,7 +162,7 @@ namespace NCCQuiz.FormApp
         {
             // Setting 1 picks the map viewer: 1 opens the web browser form, 2 opens Google Maps,
             // and any other value opens nothing. If several entries match, the last one wins.
-            Setting itemFilter = frmMain.listSetting.Where(s => s.IDSetting == 1).Last();
+            Entity.Setting itemFilter = frmMain.listSetting.Where(s => s.IDSetting == 1).Last();
             if (itemFilter != null)
             {
                 Entity.Piazze p = (Entity.Piazze)cboPiazze.SelectedItem;

@@ -232,7 +232,7 @@ namespace NCCQuiz.FormApp
         private void btnAdd_Click(object sender, EventArgs e)
         {
             // In the demo edition the click only shows a notice and no insert is attempted.
-            if (NCCQuiz.FormApp.frmMain.DemoVersion)
+            if (frmMain.DemoVersion)
                 MessageBox.Show("Nella versione Demo questa funzione è disabilitata.", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
                 Add();
@@ -240,7 +240,7 @@ namespace NCCQuiz.FormApp
 
         private void btnRemove_Click(object sender, EventArgs e)
         {
-            if (NCCQuiz.FormApp.frmMain.DemoVersion)
+            if (frmMain.DemoVersion)
                 MessageBox.Show("Nella versione Demo questa funzione è disabilitata.", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
             {

@@ -1,0 +1,10 @@
+using System;
+
+namespace NCCQuiz.Entity
+{
+    public class InfoSL
+    {
+        public int MaxD { get; set; }
+        public int MinD { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace NCCQuiz.Entity
+{
+    public class Menu
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace NCCQuiz.Entity
+{
+    public class Percorsi
+    {
+        public int IDPercorso { get; set; }
+        public string Percorso { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using System;
+
+namespace NCCQuiz.Entity
+{
+    public class PercorsiDettaglio
+    {
+        public int IDPercorso { get; set; }
+        public int Ordine { get; set; }
+        public int IDVia { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace NCCQuiz.Entity
+{
+    public class Strade
+    {
+        public int IDStrada { get; set; }
+        public string Descrizione { get; set; }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using NCCQuiz.Entity;
+
+namespace NCCQuiz.FormApp
+{
+    public partial class frmQuizDomandeLS : Form
+    {
+        public frmQuizDomandeLS()
+        {
+            InitializeComponent();
+        }
+    }
+}
