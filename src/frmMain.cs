@@ -629,7 +629,7 @@ namespace NCCQuiz
                 // Read the files
                 foreach (String file in openFileDialog.FileNames)
                 {
-                    arrPathFile = file.Split('\\');
+                    arrPathFile = file.Split('\\', '/');
 
                     if (File.Exists(file))
                         File.Delete(path + arrPathFile[arrPathFile.Length - 1]);

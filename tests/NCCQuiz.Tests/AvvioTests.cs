@@ -35,11 +35,25 @@ namespace NCCQuiz.Tests
             Environment.CurrentDirectory = cartellaPrecedente;
         }
 
+        private frmMain Avvia(out System.Collections.Generic.List<string> messaggi)
+        {
+            frmMain main = new frmMain();
+            messaggi = Ui.Messaggi(delegate { main.Show(); });
+            return main;
+        }
+
+        private void ScriviProva(int giorniFa)
+        {
+            IniHelper scrittura = new IniHelper(ini);
+            scrittura.IniWriteValue("Info", "Data", CryptorEngine.Encrypt(DateTime.Now.Date.AddDays(-giorniFa).ToString("dd/MM/yyyy"), true));
+            scrittura.IniWriteValue("Info", "Version", CryptorEngine.Encrypt("1", true));
+        }
+
         [Fact]
         public void IlPrimoAvvioPrendeLaProva()
         {
-            frmMain main = new frmMain();
-            var messaggi = Ui.Messaggi(delegate { main.Show(); });
+            System.Collections.Generic.List<string> messaggi;
+            frmMain main = Avvia(out messaggi);
 
             Assert.Contains("Connessione internet assente, alcune funzioni non saranno utilizzabili", messaggi);
             IniHelper lettura = new IniHelper(ini);
@@ -49,6 +63,54 @@ namespace NCCQuiz.Tests
             Assert.False(Ui.Campo<ToolStripMenuItem>(main, "mnuImpostazioni").Enabled);
             Assert.True(Ui.Campo<ToolStripMenuItem>(main, "mnuQuiz").Enabled);
             Assert.Single(frmMain.listSetting);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void EntroCinqueGiorniRestaInProva()
+        {
+            ScriviProva(4);
+            System.Collections.Generic.List<string> messaggi;
+            frmMain main = Avvia(out messaggi);
+
+            Assert.DoesNotContain("Periodo di prova scaduto!", messaggi);
+            Assert.True(frmMain.DemoVersion);
+            Assert.False(Ui.Campo<ToolStripMenuItem>(main, "mnuImpostazioni").Enabled);
+            Assert.True(Ui.Campo<ToolStripMenuItem>(main, "mnuQuiz").Enabled);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void DopoCinqueGiorniLaProvaScade()
+        {
+            ScriviProva(6);
+            System.Collections.Generic.List<string> messaggi;
+            frmMain main = Avvia(out messaggi);
+
+            Assert.Contains("Periodo di prova scaduto!", messaggi);
+            Assert.False(Ui.Campo<ToolStripMenuItem>(main, "mnuQuiz").Enabled);
+            Assert.False(Ui.Campo<ToolStripMenuItem>(main, "toolsMenu").Enabled);
+            main.Dispose();
+        }
+
+        [Fact]
+        public void UnCodiceInventatoSalvatoLasciaLaProva()
+        {
+            System.Collections.Generic.List<string> messaggi;
+            Avvia(out messaggi).Dispose();
+
+            NCCQuiz.FormApp.frmLicenza licenza = Ui.Apri(new NCCQuiz.FormApp.frmLicenza());
+            Assert.Equal(frmMain.SerialID, Ui.Campo<TextBox>(licenza, "txtSerialID").Text);
+            Assert.Contains("Inserire il codice di licenza!", Ui.Invoca(licenza, "btnSalva_Click"));
+            Ui.Campo<TextBox>(licenza, "txtNome").Text = "Mario";
+            Ui.Campo<TextBox>(licenza, "txtLicenza").Text = "CODICE-INVENTATO";
+            Ui.Invoca(licenza, "btnSalva_Click");
+            Assert.Equal("CODICE-INVENTATO", new IniHelper(ini).IniReadValue("Info", "Value"));
+            Assert.Equal("Mario", new IniHelper(ini).IniReadValue("Info", "Name"));
+
+            frmMain main = Avvia(out messaggi);
+            Assert.True(frmMain.DemoVersion);
+            Assert.False(Ui.Campo<ToolStripMenuItem>(main, "mnuImpostazioni").Enabled);
             main.Dispose();
         }
     }
