@@ -28,19 +28,33 @@ namespace NCCQuiz.FormApp
         /// </summary>
         private void InitializeComponent()
         {
+            this.wbDocumento = new System.Windows.Forms.WebBrowser();
             this.SuspendLayout();
+            // 
+            // wbDocumento
+            // 
+            this.wbDocumento.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.wbDocumento.Location = new System.Drawing.Point(0, 0);
+            this.wbDocumento.MinimumSize = new System.Drawing.Size(20, 20);
+            this.wbDocumento.Name = "wbDocumento";
+            this.wbDocumento.Size = new System.Drawing.Size(800, 600);
+            this.wbDocumento.TabIndex = 0;
             // 
             // frmPdfViewer
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.ClientSize = new System.Drawing.Size(800, 600);
+            this.Controls.Add(this.wbDocumento);
             this.Name = "frmPdfViewer";
             this.Text = "frmPdfViewer";
+            this.Load += new System.EventHandler(this.frmPdfViewer_Load);
             this.ResumeLayout(false);
 
         }
 
         #endregion
+
+        private System.Windows.Forms.WebBrowser wbDocumento;
     }
 }

@@ -190,8 +190,9 @@ namespace NCCQuiz.FormApp
                     String[] arrPath;
                     // The last segment of the split is the bare file name, so "C:\a\b.pdf" is
                     // copied as "b.pdf" into the database folder.
-                    arrPath = file.Split('\\');
+                    arrPath = file.Split('\\', '/');
                     String strPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documenti\\" + NomeDataBase + "\\");
+                    Directory.CreateDirectory(strPath);
 
                     if (File.Exists(file))
                     {
