@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Net;
 using System.Xml;
 using NCCQuiz.Entity;
@@ -67,6 +68,19 @@ namespace NCCQuiz.Classi
                     geo.Longitude = nodo.InnerText;
             }
             return geo;
+        }
+
+        /// <summary>
+        /// Reads the coordinates of a place, written with ',' or '.' whatever the culture. False
+        /// when either is missing or not a number, or both are 0 (a place with no position).
+        /// </summary>
+        public static bool getCoordinate(string latitude, string longitude, out double lat, out double lng)
+        {
+            lng = 0;
+            if (!double.TryParse((latitude ?? "").Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out lat)
+                || !double.TryParse((longitude ?? "").Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out lng))
+                return false;
+            return lat != 0 || lng != 0;
         }
 
         /// <summary>

@@ -96,7 +96,7 @@ namespace NCCQuiz.FormApp
 
         private void dgvVie_CellClick(object sender, DataGridViewCellEventArgs e)
         {           
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == dgvVie.Columns["btn"].Index)
             {
                 // Checked on every click, since the map needs the connection; offline, the click
                 // only shows the message.
@@ -110,7 +110,7 @@ namespace NCCQuiz.FormApp
                 {
                     // A header click gives RowIndex -1 and a non-numeric cell makes int.Parse
                     // throw; both end in the message box below.
-                    string IDVia = dgvVie.Rows[e.RowIndex].Cells[1].Value.ToString();
+                    string IDVia = dgvVie.Rows[e.RowIndex].Cells[0].Value.ToString();
 
                     var myList =
                         from _vie in listaVieDisponibili

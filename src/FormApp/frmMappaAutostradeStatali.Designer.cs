@@ -28,19 +28,37 @@ namespace NCCQuiz.FormApp
         /// </summary>
         private void InitializeComponent()
         {
+            this.gmcMappa = new GMap.NET.WindowsForms.GMapControl();
             this.SuspendLayout();
+            // 
+            // gmcMappa
+            // 
+            this.gmcMappa.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.gmcMappa.Location = new System.Drawing.Point(0, 0);
+            this.gmcMappa.MaxZoom = 18;
+            this.gmcMappa.MinZoom = 2;
+            this.gmcMappa.Name = "gmcMappa";
+            this.gmcMappa.Size = new System.Drawing.Size(800, 550);
+            this.gmcMappa.TabIndex = 0;
+            this.gmcMappa.Zoom = 8D;
             // 
             // frmMappaAutostradeStatali
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.ClientSize = new System.Drawing.Size(800, 550);
+            this.Controls.Add(this.gmcMappa);
+            this.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.Name = "frmMappaAutostradeStatali";
-            this.Text = "frmMappaAutostradeStatali";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Mappa Autostrade e Statali";
+            this.Load += new System.EventHandler(this.frmMappaAutostradeStatali_Load);
             this.ResumeLayout(false);
 
         }
 
         #endregion
+
+        private GMap.NET.WindowsForms.GMapControl gmcMappa;
     }
 }
