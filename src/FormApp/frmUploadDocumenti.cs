@@ -192,7 +192,6 @@ namespace NCCQuiz.FormApp
                     // copied as "b.pdf" into the database folder.
                     arrPath = file.Split('\\', '/');
                     String strPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Documenti\\" + NomeDataBase + "\\");
-                    Directory.CreateDirectory(strPath);
 
                     if (File.Exists(file))
                     {

@@ -86,6 +86,7 @@ namespace NCCQuiz.Tests
         {
             string origine = Path.Combine(Path.GetDirectoryName(Db.File), nomeFile);
             File.WriteAllText(origine, "%PDF-1.4 caricato");
+            Directory.CreateDirectory(cartellaDocumenti);
             frmUploadDocumenti upload = Ui.Apri(new frmUploadDocumenti());
 
             Assert.Equal(new[] { "1 File(s) copied" }, ScegliFile(upload, origine));
