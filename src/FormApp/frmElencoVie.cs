@@ -35,13 +35,7 @@ namespace NCCQuiz.FormApp
                 listaVie = new List<Vie>();
                 listaVie = objVie.getVie();
 
-                dgvVie.DataSource = listaVie;
-                // Columns follow the property order of Vie: IDVia, Cap, Nome, Latitude, Longitude.
-                dgvVie.Columns[0].Visible = false;
-                dgvVie.Columns[1].Width = 100;
-                dgvVie.Columns[2].Width = 500;
-                dgvVie.Columns[3].Visible = false;
-                dgvVie.Columns[4].Visible = false;
+                MostraVie(listaVie);
             }
             catch (Exception ex)
             {
@@ -63,12 +57,24 @@ namespace NCCQuiz.FormApp
                       where vie.Nome.Contains(txtFilter.Text.ToUpper())
                       select vie;
 
-                dgvVie.DataSource = myList.ToList();
+                MostraVie(myList.ToList());
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        private void MostraVie(List<Vie> lista)
+        {
+            // A new list makes the grid generate its columns again, so the layout is set each time.
+            // Columns follow the property order of Vie: IDVia, Cap, Nome, Latitude, Longitude.
+            dgvVie.DataSource = lista;
+            dgvVie.Columns[0].Visible = false;
+            dgvVie.Columns[1].Width = 100;
+            dgvVie.Columns[2].Width = 500;
+            dgvVie.Columns[3].Visible = false;
+            dgvVie.Columns[4].Visible = false;
         }
 
         private void dgvVie_CellDoubleClick(object sender, DataGridViewCellEventArgs e)

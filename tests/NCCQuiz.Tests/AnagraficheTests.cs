@@ -102,6 +102,7 @@ namespace NCCQuiz.Tests
 
             frmElencoVie elenco = Elenco(osp, "btnViaOS_Click");
             Ui.Campo<TextBox>(elenco, "txtFilter").Text = "sforza";
+            Assert.False(Ui.Campo<DataGridView>(elenco, "dgvVie").Columns[0].Visible);
             Ui.Invoca(elenco, "dgvVie_CellDoubleClick", null, new DataGridViewCellEventArgs(2, 0));
             Assert.True(elenco.IsDisposed);
 
