@@ -46,9 +46,6 @@ namespace NCCQuiz.FormApp
             }
 
 
-            if (dgvVie.Rows.Count < 1)
-                return;
-
             try
             {
 

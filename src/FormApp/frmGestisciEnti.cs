@@ -68,12 +68,6 @@ namespace NCCQuiz.FormApp
 
         private void btnSalva_Click(object sender, EventArgs e)
         {
-            // With an empty grid, saving does nothing and shows no message.
-            if (this.dgvEnti.Rows.Count < 1)
-            {
-                return;
-            }
-
             objEnti = new NCCQuiz.BLL.Enti();
             try
             {
@@ -88,6 +82,7 @@ namespace NCCQuiz.FormApp
                 if (itemEnte != null)
                 {
                     itemEnte.Descrizione = this.txtDescrizione.Text;
+                    itemEnte.TipoEnteID = ((TipoEnte)this.cboTipoEnte.SelectedItem).TipoEnteID;
                     result = objEnti.UpdateEnteAll(itemEnte);
                 }
                 else
@@ -96,6 +91,7 @@ namespace NCCQuiz.FormApp
                     // goes through the update branch.
                     itemEnte = new Entity.Enti();
                     itemEnte.Descrizione = this.txtDescrizione.Text;
+                    itemEnte.TipoEnteID = ((TipoEnte)this.cboTipoEnte.SelectedItem).TipoEnteID;
                     result = objEnti.InsertEnte(itemEnte);
                 }
 

@@ -165,10 +165,6 @@ namespace NCCQuiz.FormApp
                 return;
             }
 
-            // Saving needs at least one row in the grid, even for a new entry.
-            if (dgvOspedali.Rows.Count < 1)
-                return;
-
             try
             {
                 //Controlli Campi da Inserire

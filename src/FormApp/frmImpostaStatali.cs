@@ -366,7 +366,7 @@ namespace NCCQuiz.FormApp
                 Vie itemVia = (from v in listaVieImpostate
                                where v.IDVia == IDVia
                                select v).Last();
-                int row = objStatali.UpdateVia(IDStatale, IDVia);
+                int row = objStatali.UpdateVia(IDStatale, 0);
 
                 listaVieImpostate.Remove(itemVia);
                 this.grdVieImpostate.DataSource = null;

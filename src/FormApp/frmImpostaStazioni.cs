@@ -133,7 +133,7 @@ namespace NCCQuiz.FormApp
                     }
                     else
                     {
-                        listaVieImpostate.Remove(itemVie);
+                        listaVieImpostate.RemoveAll(v => v.IDVia == myIDVia);
                         grdVieImpostate.DataSource = null;
                         grdVieImpostate.DataSource = listaVieImpostate;
                     }

@@ -22,6 +22,7 @@ namespace NCCQuiz.FormApp
 
         private void frmImpostazioni_Load(object sender, EventArgs e)
         {
+            optBrowser.Checked = frmMain.listSetting.Find(s => s.IDSetting == 1).Value == 1;
             // Demo copies get save and both trend buttons disabled, and the notice appears every
             // time this window opens.
             if (frmMain.DemoVersion)
@@ -66,6 +67,7 @@ namespace NCCQuiz.FormApp
                 lista.Add(item);
 
                 objSetting.UpdateSetting(lista);
+                frmMain.listSetting = objSetting.getSetting();
             }
             catch (Exception ex)
             {
