@@ -85,10 +85,9 @@ namespace NCCQuiz.FormApp
                 if (itemVia != null)
                 {
                     itemVia.Cap = txtCap.Text;
-                    // Apostrophes are doubled before storing, so D'ANNUNZIO becomes D''ANNUNZIO.
                     // itemVia is the object bound to the clicked row, so these assignments change
                     // the listed entry in memory at once; the list is reloaded only when updt > 0.
-                    itemVia.Nome = txtNome.Text.Replace("'","''");
+                    itemVia.Nome = txtNome.Text;
                     itemVia.Latitude = txtLatitude.Text;
                     itemVia.Longitude = txtLongitude.Text;
 
@@ -100,7 +99,7 @@ namespace NCCQuiz.FormApp
                     itemVia = new Entity.Vie();
                     itemVia.IDVia = 0;
                     itemVia.Cap = txtCap.Text;
-                    itemVia.Nome = txtNome.Text.Replace("'", "''");
+                    itemVia.Nome = txtNome.Text;
                     itemVia.Latitude = txtLatitude.Text;
                     itemVia.Longitude = txtLongitude.Text;
 

@@ -199,9 +199,7 @@ namespace NCCQuiz.FormApp
                 int result = 0;
                 if (itemOspedali != null)//modifica
                 {
-                    // Single quotes are doubled before the name reaches the BLL. For example,
-                    // L'Aquila becomes L''Aquila.
-                    itemOspedali.Descrizione = txtNome.Text.Replace("'", "''");
+                    itemOspedali.Descrizione = txtNome.Text;
                     // int.Parse throws on a blank or non-numeric ID, and the catch shows the
                     // message. The ID boxes are hidden and read-only, and only a row click or the
                     // street picker fills them.
@@ -215,7 +213,7 @@ namespace NCCQuiz.FormApp
                 {
                     itemOspedali = new Entity.Ospedali();
                     itemOspedali.IDStruttura = 0;
-                    itemOspedali.Descrizione = txtNome.Text.Replace("'", "''");
+                    itemOspedali.Descrizione = txtNome.Text;
                     itemOspedali.IDViaOS = int.Parse(txtIDViaOS.Text);
                     itemOspedali.IDViaPS = int.Parse(txtIDViaPS.Text);
                     itemOspedali.Latitude = txtLatitude.Text;

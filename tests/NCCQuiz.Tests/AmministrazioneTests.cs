@@ -75,11 +75,11 @@ namespace NCCQuiz.Tests
                 Assert.Equal("20121|45.466|9.186", Db.Valore("SELECT Cap || '|' || Latitude || '|' || Longitude FROM VIEMILANO WHERE Nome = 'VIA DANTE'"));
 
                 Clicca(f, "dgvVie", 2, "VIA DANTE", "dgvVie_CellClick");
-                Scrivi(f, "txtNome", "VIA DANTE ALIGHIERI");
+                Scrivi(f, "txtNome", "VIA D'ANNUNZIO");
                 Ui.Invoca(f, "btnSalva_Click");
-                Assert.Equal("VIA DANTE ALIGHIERI", Db.Valore("SELECT Nome FROM VIEMILANO"));
+                Assert.Equal("VIA D'ANNUNZIO", Db.Valore("SELECT Nome FROM VIEMILANO"));
 
-                Clicca(f, "dgvVie", 2, "VIA DANTE ALIGHIERI", "dgvVie_CellClick");
+                Clicca(f, "dgvVie", 2, "VIA D'ANNUNZIO", "dgvVie_CellClick");
                 Ui.Invoca(f, "btnElimina_Click");
                 Assert.Equal(0, Righe("VIEMILANO"));
             }
@@ -217,12 +217,12 @@ namespace NCCQuiz.Tests
             using (var f = Ui.Apri(new frmImpostaOspedali()))
             {
                 Ui.Invoca(f, "btnNuovo_Click");
-                Scrivi(f, "txtNome", "POLICLINICO");
+                Scrivi(f, "txtNome", "CA' GRANDA");
                 Scrivi(f, "txtIDViaOS", IdVia("VIA FRANCESCO SFORZA").ToString(), "txtIDViaPS", IdVia("VIA PACE").ToString(), "txtLatitude", "45.459", "txtLongitude", "9.194");
                 Ui.Invoca(f, "btnSalva_Click");
-                Assert.Equal(IdVia("VIA PACE"), Db.Conta("SELECT IDViaPS FROM STRUTTURE_OSPEDALIERE WHERE Descrizione = 'POLICLINICO'"));
+                Assert.Equal(IdVia("VIA PACE"), Db.Conta("SELECT IDViaPS FROM STRUTTURE_OSPEDALIERE WHERE Descrizione = 'CA'' GRANDA'"));
 
-                Clicca(f, "dgvOspedali", 1, "POLICLINICO", "dgvOspedali_CellClick");
+                Clicca(f, "dgvOspedali", 1, "CA' GRANDA", "dgvOspedali_CellClick");
                 Ui.Invoca(f, "btnElimina_Click");
                 Assert.Equal(0, Righe("STRUTTURE_OSPEDALIERE"));
             }
