@@ -314,27 +314,16 @@ namespace NCCQuiz.FormApp
                     if (Ret < 1) { MessageBox.Show("Errore in fase di inserimento!", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
                     else 
                     {
-                        // The added street is dropped from the local free list instead of being
-                        // reloaded. The break is required because removing from a List inside its
-                        // own foreach throws on the next step.
-                        foreach (Entity.Vie l in listaVieDisponibili)
-                        {
-                            if (l.IDVia == IDVia)
-                            {
-                                listaVieDisponibili.Remove(l);
-                                break;
-                            }
-                        }
-                        // The grid is rebound to the full free list before the filter is cleared.
-                        // Clearing the text fires TextChanged, which does nothing when the text is
+                        // The free list is reloaded without the added street before the filter is
+                        // cleared. Clearing the text fires TextChanged, which does nothing when the text is
                         // empty.
-                        grdVieDisponibili.DataSource = listaVieDisponibili;
+                        CaricaVie(IDPiazza);
                         CaricaPiazzeImpostate(IDPiazza);
                         txtFilter.Text = "";
                         txtFilter.Focus();
 
                         // Selects the last row of the reloaded assigned list and scrolls to it.
-                        int rows = grdVieImpostate.Rows.GetLastRow(DataGridViewElementStates.None);
+                        int rows = grdVieImpostate.Rows.Count - 1;
                         grdVieImpostate.Rows[rows].Selected = true;
                         grdVieImpostate.FirstDisplayedScrollingRowIndex = rows;
                     }

@@ -157,7 +157,7 @@ namespace NCCQuiz.FormApp
                         // This selects the last row, which is the new street only if
                         // getPercorsiImpostati returns it last. After a successful insert there is
                         // at least one row, so Riga is not -1.
-                        int Riga = grdVieImpostate.Rows.GetLastRow(DataGridViewElementStates.None);
+                        int Riga = grdVieImpostate.Rows.Count - 1;
                         grdVieImpostate.Rows[Riga].Selected = true;
                         grdVieImpostate.FirstDisplayedScrollingRowIndex = Riga;
                     }

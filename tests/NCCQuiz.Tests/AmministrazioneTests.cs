@@ -42,10 +42,10 @@ namespace NCCQuiz.Tests
             throw new ArgumentException(testo);
         }
 
-        private static void Premi(Form form, string griglia, int colonna, string testo, string bottone)
+        private static System.Collections.Generic.List<string> Premi(Form form, string griglia, int colonna, string testo, string bottone)
         {
             Scegli(form, griglia, colonna, testo);
-            Ui.Invoca(form, bottone);
+            return Ui.Invoca(form, bottone);
         }
 
         private static void Clicca(Form form, string griglia, int colonna, string testo, string evento)
@@ -112,7 +112,7 @@ namespace NCCQuiz.Tests
             using (var f = Ui.Apri(new frmImpostaPercorsi()))
             {
                 Seleziona(f, "cboPercorsi", 1);
-                Premi(f, "grdVieDisponibili", 2, "VIA DANTE", "btnAdd_Click");
+                Assert.Empty(Premi(f, "grdVieDisponibili", 2, "VIA DANTE", "btnAdd_Click"));
                 Premi(f, "grdVieDisponibili", 2, "CORSO MAGENTA", "btnAdd_Click");
                 Assert.Equal("VIA DANTE,CORSO MAGENTA", Db.Valore("SELECT group_concat(Nome) FROM (SELECT Nome FROM PERCORSI_DETT JOIN VIEMILANO USING (IDVia) ORDER BY Ordine)"));
 
@@ -145,10 +145,10 @@ namespace NCCQuiz.Tests
             using (var f = Ui.Apri(new frmImpostaConfluenzePiazza()))
             {
                 Seleziona(f, "cboPiazze", 1);
-                Premi(f, "grdVieDisponibili", 2, "VIA TORINO", "btnAdd_Click");
-                Assert.Equal(IdVia("VIA TORINO"), Db.Conta("SELECT IDVia FROM PIAZZE_CONFLUENZE"));
+                Assert.Empty(Premi(f, "grdVieDisponibili", 2, "VIA DANTE", "btnAdd_Click"));
+                Assert.Equal(IdVia("VIA DANTE"), Db.Conta("SELECT IDVia FROM PIAZZE_CONFLUENZE"));
 
-                Premi(f, "grdVieImpostate", 2, "VIA TORINO", "btnRemove_Click");
+                Premi(f, "grdVieImpostate", 2, "VIA DANTE", "btnRemove_Click");
                 Assert.Equal(0, Righe("PIAZZE_CONFLUENZE"));
             }
         }
