@@ -1,0 +1,118 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using NCCQuiz.FormApp;
+using Xunit;
+
+namespace NCCQuiz.Tests
+{
+    /// <summary>
+    /// Quiz Domande and Quiz Lingua Straniera: a round answered through the grids, checked,
+    /// its counts stored in TREND / TrendLS.
+    /// </summary>
+    public class QuizDomandeTests
+    {
+        public QuizDomandeTests()
+        {
+            Db.Nuova();
+        }
+
+        [Fact]
+        public void QuizDomandeContaEsatteErrateESalvaIlTrend()
+        {
+            // three questions; the right answer of question q is answer q
+            for (int q = 1; q <= 3; q++)
+            {
+                Db.Esegui("INSERT INTO DOMANDE (IDDomanda, Domanda) VALUES (" + q + ", 'Domanda " + q + "')");
+                for (int r = 1; r <= 3; r++)
+                    Db.Esegui("INSERT INTO RISPOSTE (IDRisposta, IDDomanda, Risposta, Corretta) VALUES (" + r + ", " + q + ", 'Risposta " + q + "." + r + "', " + (r == q ? 1 : 0) + ")");
+            }
+
+            frmQuizDomande form = Ui.Apri(new frmQuizDomande());
+            Assert.Empty(Ui.Invoca(form, "btnIniziaQuiz_Click"));
+            Assert.Equal(3, Ui.Campo<DataGridView>(form, "dgvDomande").Rows.Count);
+
+            Rispondi(form, 1, 1);
+            Rispondi(form, 2, 2);
+            // a changed answer replaces the first one
+            Rispondi(form, 3, 3);
+            Rispondi(form, 3, 1);
+
+            Assert.Empty(Ui.Invoca(form, "btnVerificaRisposte_Click"));
+            Assert.Equal("2", Ui.Campo<TextBox>(form, "txtNRisposteEsatte").Text);
+            Assert.Equal("1", Ui.Campo<TextBox>(form, "txtNRisposteErrate").Text);
+            Assert.Equal("2/1", Db.Valore("SELECT Esatte || '/' || Errate FROM TREND"));
+            Assert.Equal(1, Ui.Campo<DataGridView>(form, "dgvTrend").Rows.Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void QuizLinguaStranieraUsaLeRisposteDellaLinguaESalvaIlTrendLS()
+        {
+            Db.Esegui("INSERT INTO LINGUE (IDLingua, Descrizione) VALUES (1, 'Inglese')");
+            Db.Esegui("INSERT INTO LINGUE (IDLingua, Descrizione) VALUES (2, 'Francese')");
+            for (int q = 1; q <= 3; q++)
+            {
+                Db.Esegui("INSERT INTO DOMANDELS (IDDomanda, IDLingua, Domanda) VALUES (" + q + ", 1, 'Question " + q + "')");
+                for (int r = 1; r <= 2; r++)
+                {
+                    // English: the right answer is 1; French and the base table say 2
+                    Db.Esegui("INSERT INTO RISPOSTELS (IDRisposta, IDLingua, IDDomanda, Risposta, Corretta) VALUES (" + r + ", 1, " + q + ", 'Answer " + r + "', " + (r == 1 ? 1 : 0) + ")");
+                    Db.Esegui("INSERT INTO RISPOSTELS (IDRisposta, IDLingua, IDDomanda, Risposta, Corretta) VALUES (" + r + ", 2, " + q + ", 'Reponse " + r + "', " + (r == 2 ? 1 : 0) + ")");
+                    Db.Esegui("INSERT INTO RISPOSTE (IDRisposta, IDDomanda, Risposta, Corretta) VALUES (" + r + ", " + q + ", 'Risposta " + r + "', " + (r == 2 ? 1 : 0) + ")");
+                }
+            }
+
+            frmQuizDomandeLS form = Ui.Apri(new frmQuizDomandeLS());
+            ComboBox cboLingua = Ui.Campo<ComboBox>(form, "cboLingua");
+            cboLingua.SelectedIndex = cboLingua.FindStringExact("Inglese");
+            Assert.Empty(Ui.Invoca(form, "btnIniziaQuiz_Click"));
+
+            Rispondi(form, 1, 1);
+            Assert.Equal("Answer 1", Ui.Campo<DataGridView>(form, "dgvRisposte").Rows[0].Cells[3].Value);
+            Rispondi(form, 2, 1);
+            Rispondi(form, 3, 2);
+
+            Assert.Empty(Ui.Invoca(form, "btnVerificaRisposte_Click"));
+            Assert.Equal("2", Ui.Campo<TextBox>(form, "txtNRisposteEsatte").Text);
+            Assert.Equal("1", Ui.Campo<TextBox>(form, "txtNRisposteErrate").Text);
+            Assert.Equal("2/1", Db.Valore("SELECT Esatte || '/' || Errate FROM TrendLS"));
+            Assert.Equal(0, Db.Conta("SELECT COUNT(*) FROM TREND"));
+            Assert.Equal(1, Ui.Campo<DataGridView>(form, "dgvTrend").Rows.Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void ConSelezionaIlQuizLinguaNonParte()
+        {
+            Db.Esegui("INSERT INTO LINGUE (IDLingua, Descrizione) VALUES (1, 'Inglese')");
+            Db.Esegui("INSERT INTO DOMANDELS (IDDomanda, IDLingua, Domanda) VALUES (1, 1, 'Question 1')");
+
+            frmQuizDomandeLS form = Ui.Apri(new frmQuizDomandeLS());
+            ComboBox cboLingua = Ui.Campo<ComboBox>(form, "cboLingua");
+            Button btnIniziaQuiz = Ui.Campo<Button>(form, "btnIniziaQuiz");
+
+            Assert.Equal("Seleziona", ((Entity.Lingue)cboLingua.SelectedItem).Descrizione);
+            Assert.False(btnIniziaQuiz.Enabled);
+            cboLingua.SelectedIndex = 1;
+            Assert.True(btnIniziaQuiz.Enabled);
+            cboLingua.SelectedIndex = 0;
+            Assert.False(btnIniziaQuiz.Enabled);
+            Assert.Equal(0, Ui.Campo<DataGridView>(form, "dgvDomande").Rows.Count);
+            form.Close();
+        }
+
+        /// <summary>
+        /// Clicks the question in the question grid and ticks the answer's check cell.
+        /// </summary>
+        private static void Rispondi(Form form, int idDomanda, int idRisposta)
+        {
+            DataGridView dgvDomande = Ui.Campo<DataGridView>(form, "dgvDomande");
+            DataGridViewRow domanda = dgvDomande.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[0].Value == idDomanda);
+            Assert.Empty(Ui.Invoca(form, "dgvDomande_CellClick", dgvDomande, new DataGridViewCellEventArgs(1, domanda.Index)));
+
+            DataGridView dgvRisposte = Ui.Campo<DataGridView>(form, "dgvRisposte");
+            dgvRisposte.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[1].Value == idRisposta).Cells[4].Value = true;
+        }
+    }
+}
