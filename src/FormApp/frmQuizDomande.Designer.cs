@@ -201,7 +201,7 @@ namespace NCCQuiz.FormApp
             this.dgvRisposte.Size = new System.Drawing.Size(482, 222);
             this.dgvRisposte.TabIndex = 0;
             this.dgvRisposte.CellValueChanged += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvRisposte_CellValueChanged);
-            this.dgvRisposte.CurrentCellDirtyStateChanged += new System.EventHandler(this.dgvRisposte_CurrentCellDirtyStateChanged);
+            this.dgvRisposte.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvRisposte_CellClick);
             // 
             // groupBox5
             // 

@@ -75,6 +75,7 @@ namespace NCCQuiz.FormApp
 
                 dgvRisposte.DataSource = null;
                 dgvRisposte.Enabled = true;
+                gpRisposte.Text = "Seleziona una risposta";
 
                 txtNRisposteEsatte.Text = "0";
                 txtNRisposteErrate.Text = "0";
@@ -198,8 +199,10 @@ namespace NCCQuiz.FormApp
                 dgvRisposte.Columns[1].Visible = false;
                 dgvRisposte.Columns[2].Visible = false;
                 dgvRisposte.Columns[3].ReadOnly = true;
-                dgvRisposte.Columns[3].Width = 420;
+                dgvRisposte.Columns[3].Width = 370;
                 dgvRisposte.Columns[3].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+                // la scelta si fa con un clic sulla riga (dgvRisposte_CellClick)
+                dgvRisposte.Columns[4].ReadOnly = true;
                 dgvRisposte.Columns[4].HeaderText = "Scelta";
                 dgvRisposte.Columns[4].Width = 60;
 
@@ -215,11 +218,11 @@ namespace NCCQuiz.FormApp
             }
         }
 
-        private void dgvRisposte_CurrentCellDirtyStateChanged(object sender, EventArgs e)
+        private void dgvRisposte_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // la spunta vale subito, senza uscire dalla cella
-            if (dgvRisposte.IsCurrentCellDirty)
-                dgvRisposte.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            // la risposta cliccata diventa la scelta della domanda
+            if (e.RowIndex >= 0)
+                dgvRisposte.Rows[e.RowIndex].Cells[4].Value = true;
         }
 
         private void dgvRisposte_CellValueChanged(object sender, DataGridViewCellEventArgs e)
@@ -240,8 +243,6 @@ namespace NCCQuiz.FormApp
                         row.Cells[4].Value = false;
                 }
             }
-            else
-                listaRisposteUtente.RemoveAll(r => r.IDDomanda == _risposta.IDDomanda && r.IDRisposta == _risposta.IDRisposta);
         }
     }
 }

@@ -34,9 +34,12 @@ namespace NCCQuiz.Tests
 
             Rispondi(form, 1, 1);
             Rispondi(form, 2, 2);
-            // a changed answer replaces the first one
+            // a click on another answer replaces the first one
             Rispondi(form, 3, 3);
-            Rispondi(form, 3, 1);
+            DataGridView dgvRisposte = Ui.Campo<DataGridView>(form, "dgvRisposte");
+            Assert.Empty(Ui.Invoca(form, "dgvRisposte_CellClick", dgvRisposte, new DataGridViewCellEventArgs(3, 0)));
+            Assert.Equal(1, (int)dgvRisposte.Rows[0].Cells[1].Value);
+            Assert.False((bool)dgvRisposte.Rows[2].Cells[4].Value);
 
             Assert.Empty(Ui.Invoca(form, "btnVerificaRisposte_Click"));
             Assert.Equal("2", Ui.Campo<TextBox>(form, "txtNRisposteEsatte").Text);
