@@ -172,7 +172,7 @@ namespace NCCQuiz.FormApp
                     txtFilter.Focus();
 
                     // The new street is the last row, so it is selected and scrolled into view.
-                    int lastRow = grdVieImpostate.Rows.GetLastRow(DataGridViewElementStates.None);
+                    int lastRow = grdVieImpostate.Rows.GetLastRow(DataGridViewElementStates.Visible);
                     grdVieImpostate.Rows[lastRow].Selected = true;
                     grdVieImpostate.FirstDisplayedScrollingRowIndex = lastRow;
                 }

@@ -364,7 +364,7 @@ namespace NCCQuiz.FormApp
                     txtFilter.Focus();
 
                     //selezione ultima riga
-                    int i = grdVieImpostate.Rows.GetLastRow(DataGridViewElementStates.None);
+                    int i = grdVieImpostate.Rows.GetLastRow(DataGridViewElementStates.Visible);
                     grdVieImpostate.Rows[i].Selected = true;
                     // Scrolls so the row just added is visible.
                     grdVieImpostate.FirstDisplayedScrollingRowIndex = i;

@@ -934,9 +934,8 @@ namespace NCCQuiz.FormApp
             // cambia colore 
             dgvRisposte.SelectedRows[0].DefaultCellStyle.SelectionBackColor = Color.Maroon;
 
-            // Displayed reports whether the cell is visible on screen, not its checked value. The
-            // answer is therefore recorded whenever column 4 of the entered row is in view.
-            if (Convert.ToBoolean(dgvRisposte.Rows[e.RowIndex].Cells[4].Displayed) == true)
+            // The answer is recorded when column 4 of the entered row is checked.
+            if (Convert.ToBoolean(dgvRisposte.Rows[e.RowIndex].Cells[4].Value) == true)
             {
                 // se l'utente ha già risposto alla domanda cancella la vecchia risposta
                 try

@@ -1,0 +1,181 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using NCCQuiz.FormApp;
+using Xunit;
+
+namespace NCCQuiz.Tests
+{
+    /// <summary>
+    /// The quizzes and the exam simulation on data entered in a fresh database, driven through
+    /// their own handlers as a user would.
+    /// </summary>
+    public class QuizTests
+    {
+        public QuizTests()
+        {
+            Db.Nuova();
+            string[] vie = { "VIA DANTE", "VIA OREFICI", "PIAZZA CORDUSIO", "VIA BROLETTO", "VIA PONTACCIO", "VIA SOLFERINO", "VIALE OSPEDALE" };
+            for (int i = 0; i < vie.Length; i++)
+                Db.Esegui("INSERT INTO VIEMILANO VALUES (" + (i + 1) + ", '2012" + i + "', '" + vie[i] + "', '45.4" + i + "', '9.1" + i + "')");
+        }
+
+        [Fact]
+        public void QuizPercorsiGiudicaOrdineEMostraIlPercorso()
+        {
+            Db.Esegui("INSERT INTO PERCORSI VALUES (1, 'DANTE - CORDUSIO'), (2, 'BROLETTO - SOLFERINO')");
+            Db.Esegui("INSERT INTO PERCORSI_DETT VALUES (1, 1, 1), (1, 2, 2), (1, 3, 3), (2, 1, 4), (2, 2, 5), (2, 3, 6)");
+            frmQuizPercorsi f = Ui.Apri(new frmQuizPercorsi());
+            ComboBox cbo = Ui.Campo<ComboBox>(f, "cboPercorsi");
+
+            cbo.SelectedIndex = 2;
+            Rispondi(f, "btnAdd_Click", "BROLETTO", "PONTACCIO", "SOLFERINO");
+            Assert.Equal(new[] { "Complimenti percorso corretto." }, Ui.Invoca(f, "btnVerificaRisposte_Click"));
+
+            cbo.SelectedIndex = 1;
+            Rispondi(f, "btnAdd_Click", "DANTE", "CORDUSIO", "OREFICI");
+            Assert.Equal(new[] { "Percorso non corretto, riprova e fai attenzione all'ordine." }, Ui.Invoca(f, "btnVerificaRisposte_Click"));
+
+            Assert.Equal(new[] { "VIA DANTE", "VIA OREFICI", "PIAZZA CORDUSIO" }, Dettaglio<frmQuizPercorsiDettaglio>(f, "btnPercorsoEsatto_Click"));
+            f.Close();
+        }
+
+        [Fact]
+        public void QuizPiazzeGiudicaLeConfluenzeEMostraQuelleGiuste()
+        {
+            Db.Esegui("INSERT INTO PIAZZE VALUES (1, 'PIAZZA CORDUSIO', '45.465', '9.186')");
+            Db.Esegui("INSERT INTO PIAZZE_CONFLUENZE VALUES (1, 1), (1, 2), (1, 4)");
+            frmQuizPiazze f = Ui.Apri(new frmQuizPiazze());
+            ComboBox cbo = Ui.Campo<ComboBox>(f, "cboPiazze");
+
+            cbo.SelectedIndex = 1;
+            Rispondi(f, "btnAdd_Click", "BROLETTO", "DANTE", "OREFICI");
+            Assert.Equal(new[] { "Complimenti risposte corrette." }, Ui.Invoca(f, "btnVerificaRisposte_Click"));
+
+            cbo.SelectedIndex = 0;
+            cbo.SelectedIndex = 1;
+            Rispondi(f, "btnAdd_Click", "DANTE", "OREFICI", "SOLFERINO");
+            Assert.Equal(new[] { "Risposta non corretta, riprova." }, Ui.Invoca(f, "btnVerificaRisposte_Click"));
+
+            Assert.Equal(new[] { "VIA BROLETTO", "VIA DANTE", "VIA OREFICI" }, Dettaglio<frmQuizPiazzeDettaglio>(f, "btnVisualizzaConfluenze_Click").OrderBy(n => n));
+            f.Close();
+        }
+
+        [Fact]
+        public void QuizOspedaliGiudicaIDueIngressi()
+        {
+            Db.Esegui("INSERT INTO STRUTTURE_OSPEDALIERE VALUES (1, 'OSPEDALE MAGGIORE', 7, 6, '45.457', '9.195')");
+            frmQuizOspedali f = Ui.Apri(new frmQuizOspedali());
+            ComboBox cbo = Ui.Campo<ComboBox>(f, "cboOspedali");
+
+            cbo.SelectedIndex = 1;
+            Rispondi(f, "btnAddPS_Click", "SOLFERINO");
+            Rispondi(f, "btnAddOS_Click", "OSPEDALE");
+            Assert.Equal(new[] { "Verifica Risposte" + Environment.NewLine + "Indirizzo Pronto Soccorso Esatto!" + Environment.NewLine + Environment.NewLine + "Indirizzo Ospedale Esatto!" },
+                Ui.Invoca(f, "btnVerificaRisposte_Click"));
+
+            cbo.SelectedIndex = 0;
+            cbo.SelectedIndex = 1;
+            Rispondi(f, "btnAddPS_Click", "OSPEDALE");
+            Rispondi(f, "btnAddOS_Click", "SOLFERINO");
+            Assert.Equal(new[] { "Verifica Risposte" + Environment.NewLine + "Indirizzo Pronto Soccorso Errato!" + Environment.NewLine + Environment.NewLine + "Indirizzo Ospedale Errato!" },
+                Ui.Invoca(f, "btnVerificaRisposte_Click"));
+            f.Close();
+        }
+
+        [Fact]
+        public void QuizStazioniGiudicaLaVia()
+        {
+            Db.Esegui("INSERT INTO STAZIONI VALUES (1, 'STAZIONE CADORNA', 1)");
+            frmQuizStazioni f = Ui.Apri(new frmQuizStazioni());
+            ComboBox cbo = Ui.Campo<ComboBox>(f, "cboStazioni");
+
+            cbo.SelectedIndex = 1;
+            Rispondi(f, "btnAdd_Click", "DANTE");
+            Assert.Equal(new[] { "Verifica Risposte" + Environment.NewLine + "Indirizzo Esatto!" + Environment.NewLine }, Ui.Invoca(f, "btnVerificaRisposte_Click"));
+
+            cbo.SelectedIndex = 0;
+            cbo.SelectedIndex = 1;
+            Rispondi(f, "btnAdd_Click", "BROLETTO");
+            Assert.Equal(new[] { "Verifica Risposte" + Environment.NewLine + "Indirizzo Errato!" + Environment.NewLine }, Ui.Invoca(f, "btnVerificaRisposte_Click"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SimulazioneDi16DomandeValutataESalvataNelTrend()
+        {
+            Db.Esegui("INSERT INTO LINGUE VALUES (1, 'INGLESE')");
+            for (int d = 1; d <= 12; d++)
+            {
+                Db.Esegui("INSERT INTO DOMANDE VALUES (" + d + ", 'DOMANDA " + d + "')");
+                Db.Esegui("INSERT INTO RISPOSTE VALUES (1, " + d + ", 'A', 0), (2, " + d + ", 'B', 1), (3, " + d + ", 'C', 0)");
+            }
+            for (int d = 1; d <= 4; d++)
+            {
+                Db.Esegui("INSERT INTO DOMANDELS VALUES (" + d + ", 1, 'QUESTION " + d + "')");
+                Db.Esegui("INSERT INTO RISPOSTELS VALUES (1, 1, " + d + ", 'A', 1), (2, 1, " + d + ", 'B', 0), (3, 1, " + d + ", 'C', 0)");
+            }
+            Db.Esegui("INSERT INTO TRENDSIMULAZIONEESAME (DATA, ESATTE, ERRATE) VALUES ('2026-01-10 00:00', 9, 7)");
+            frmSimulaEsame f = Ui.Apri(new frmSimulaEsame());
+            DataGridView domande = Ui.Campo<DataGridView>(f, "dgvDomande");
+            DataGridView risposte = Ui.Campo<DataGridView>(f, "dgvRisposte");
+
+            Ui.Campo<ComboBox>(f, "cboLingua").SelectedIndex = 1;
+            Ui.Invoca(f, "btnIniziaSimulazione_Click");
+            Assert.Equal(16, domande.Rows.Count);
+            Assert.Equal(4, domande.Rows.Cast<DataGridViewRow>().Count(r => (int)r.Cells[0].Value == 1));
+
+            // Right answers: B for the base questions, A for the foreign ones; the first base
+            // question and the first foreign one are answered wrong (C).
+            bool primaBase = true, primaLS = true;
+            for (int i = 0; i < domande.Rows.Count; i++)
+            {
+                domande.CurrentCell = domande.Rows[i].Cells[2];
+                Ui.Invoca(f, "dgvDomande_CellClick", domande, new DataGridViewCellEventArgs(2, i));
+                bool straniera = (int)domande.Rows[i].Cells[0].Value == 1;
+                int scelta = straniera ? 1 : 2;
+                if (straniera ? primaLS : primaBase)
+                    scelta = 3;
+                if (straniera) primaLS = false; else primaBase = false;
+                risposte.CurrentCell = risposte.Rows[scelta - 1].Cells[3];
+            }
+            Assert.Empty(Ui.Invoca(f, "btnFine_Click"));
+
+            Assert.Equal("14", Ui.Campo<TextBox>(f, "txtNRisposteEsatte").Text);
+            Assert.Equal("2", Ui.Campo<TextBox>(f, "txtNRisposteErrate").Text);
+            Assert.Equal(1, Db.Conta("SELECT COUNT(*) FROM TRENDSIMULAZIONEESAME WHERE ESATTE = 14 AND ERRATE = 2"));
+            DataGridView trend = Ui.Campo<DataGridView>(f, "dgvTE");
+            Assert.Equal(2, trend.Rows.Count);
+            Assert.Equal(DateTime.Now.Date, trend.Rows[0].Cells[1].Value);
+            Assert.Equal(14, trend.Rows[0].Cells[2].Value);
+            f.Close();
+        }
+
+        /// <summary>
+        /// For each name: filters the available streets, picks the first and presses the add button.
+        /// </summary>
+        private static void Rispondi(Form f, string aggiungi, params string[] nomi)
+        {
+            DataGridView disponibili = Ui.Campo<DataGridView>(f, "grdVieDisponibili");
+            foreach (string nome in nomi)
+            {
+                Ui.Campo<TextBox>(f, "txtFilter").Text = nome;
+                disponibili.CurrentCell = disponibili.Rows[0].Cells[2];
+                Assert.Empty(Ui.Invoca(f, aggiungi));
+            }
+        }
+
+        /// <summary>
+        /// Presses the "Visualizza" button and returns the street names its detail form lists.
+        /// </summary>
+        private static List<string> Dettaglio<T>(Form f, string pulsante) where T : Form
+        {
+            Ui.Invoca(f, pulsante);
+            T dettaglio = Application.OpenForms.OfType<T>().Single();
+            List<string> nomi = Ui.Campo<DataGridView>(dettaglio, "grdViePercorso").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value).ToList();
+            dettaglio.Close();
+            return nomi;
+        }
+    }
+}
