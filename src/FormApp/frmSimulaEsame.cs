@@ -852,7 +852,7 @@ namespace NCCQuiz.FormApp
                         {
                             // Every row starts unchecked. The block below then re-checks the
                             // answer already given, if any.
-                            row.Cells[4].Value = "False";
+                            row.Cells[4].Value = false;
                         }
                     }
 

@@ -132,7 +132,7 @@ namespace NCCQuiz.Tests
             for (int i = 0; i < domande.Rows.Count; i++)
             {
                 domande.CurrentCell = domande.Rows[i].Cells[2];
-                Ui.Invoca(f, "dgvDomande_CellClick", domande, new DataGridViewCellEventArgs(2, i));
+                Assert.Empty(Ui.Invoca(f, "dgvDomande_CellClick", domande, new DataGridViewCellEventArgs(2, i)));
                 bool straniera = (int)domande.Rows[i].Cells[0].Value == 1;
                 int scelta = straniera ? 1 : 2;
                 if (straniera ? primaLS : primaBase)
