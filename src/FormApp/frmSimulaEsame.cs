@@ -965,21 +965,18 @@ namespace NCCQuiz.FormApp
 
         private void dgvTE_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Runs for every formatted cell and recolours all rows each time. Column 3 is read as
-            // the error count.
+            // Colours the cell being formatted by the error count of its row (column 3). Under
+            // Mono the rows share one DefaultCellStyle, so the colour goes on the cell's style.
             if (dgvTE.Rows.Count < 1) return;
 
-            foreach (DataGridViewRow row in dgvTE.Rows)
-            {
-                //Trend esatte-errate
-                int _errate = int.Parse(row.Cells[3].Value.ToString());
-                // More than 3 errors shows red, matching the pass rule of fewer than 4 in
-                // CalcolaRisultati.
-                if (_errate > 3)
-                    row.DefaultCellStyle.BackColor = Color.Red;
-                else
-                    row.DefaultCellStyle.BackColor = Color.GreenYellow;
-            }
+            //Trend esatte-errate
+            int _errate = int.Parse(dgvTE.Rows[e.RowIndex].Cells[3].Value.ToString());
+            // More than 3 errors shows red, matching the pass rule of fewer than 4 in
+            // CalcolaRisultati.
+            if (_errate > 3)
+                e.CellStyle.BackColor = Color.Red;
+            else
+                e.CellStyle.BackColor = Color.GreenYellow;
         }
 
         private void dgvTE_SelectionChanged(object sender, EventArgs e)

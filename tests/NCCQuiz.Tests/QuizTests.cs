@@ -149,6 +149,9 @@ namespace NCCQuiz.Tests
             Assert.Equal(2, trend.Rows.Count);
             Assert.Equal(DateTime.Now.Date, trend.Rows[0].Cells[1].Value);
             Assert.Equal(14, trend.Rows[0].Cells[2].Value);
+            DataGridViewCellFormattingEventArgs cella = new DataGridViewCellFormattingEventArgs(1, 0, null, typeof(string), new DataGridViewCellStyle());
+            Ui.Invoca(f, "dgvTE_CellFormatting", trend, cella);
+            Assert.Equal(System.Drawing.Color.GreenYellow, cella.CellStyle.BackColor);
             f.Close();
         }
 
