@@ -852,7 +852,7 @@ namespace NCCQuiz.FormApp
                         {
                             // Every row starts unchecked. The block below then re-checks the
                             // answer already given, if any.
-                            row.Cells[4].Value = "False";
+                            row.Cells[4].Value = false;
                         }
                     }
 
@@ -934,9 +934,8 @@ namespace NCCQuiz.FormApp
             // cambia colore 
             dgvRisposte.SelectedRows[0].DefaultCellStyle.SelectionBackColor = Color.Maroon;
 
-            // Displayed reports whether the cell is visible on screen, not its checked value. The
-            // answer is therefore recorded whenever column 4 of the entered row is in view.
-            if (Convert.ToBoolean(dgvRisposte.Rows[e.RowIndex].Cells[4].Displayed) == true)
+            // The answer is recorded when column 4 of the entered row is checked.
+            if (Convert.ToBoolean(dgvRisposte.Rows[e.RowIndex].Cells[4].Value) == true)
             {
                 // se l'utente ha già risposto alla domanda cancella la vecchia risposta
                 try
@@ -966,21 +965,18 @@ namespace NCCQuiz.FormApp
 
         private void dgvTE_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            // Runs for every formatted cell and recolours all rows each time. Column 3 is read as
-            // the error count.
+            // Colours the cell being formatted by the error count of its row (column 3). Under
+            // Mono the rows share one DefaultCellStyle, so the colour goes on the cell's style.
             if (dgvTE.Rows.Count < 1) return;
 
-            foreach (DataGridViewRow row in dgvTE.Rows)
-            {
-                //Trend esatte-errate
-                int _errate = int.Parse(row.Cells[3].Value.ToString());
-                // More than 3 errors shows red, matching the pass rule of fewer than 4 in
-                // CalcolaRisultati.
-                if (_errate > 3)
-                    row.DefaultCellStyle.BackColor = Color.Red;
-                else
-                    row.DefaultCellStyle.BackColor = Color.GreenYellow;
-            }
+            //Trend esatte-errate
+            int _errate = int.Parse(dgvTE.Rows[e.RowIndex].Cells[3].Value.ToString());
+            // More than 3 errors shows red, matching the pass rule of fewer than 4 in
+            // CalcolaRisultati.
+            if (_errate > 3)
+                e.CellStyle.BackColor = Color.Red;
+            else
+                e.CellStyle.BackColor = Color.GreenYellow;
         }
 
         private void dgvTE_SelectionChanged(object sender, EventArgs e)
