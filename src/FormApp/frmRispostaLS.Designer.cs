@@ -28,19 +28,106 @@ namespace NCCQuiz.FormApp
         /// </summary>
         private void InitializeComponent()
         {
+            this.toolStrip = new System.Windows.Forms.ToolStrip();
+            this.btnSalva = new System.Windows.Forms.ToolStripButton();
+            this.gpDettaglio = new System.Windows.Forms.GroupBox();
+            this.txtRisposta = new System.Windows.Forms.TextBox();
+            this.label1 = new System.Windows.Forms.Label();
+            this.chkCorretta = new System.Windows.Forms.CheckBox();
+            this.toolStrip.SuspendLayout();
+            this.gpDettaglio.SuspendLayout();
             this.SuspendLayout();
+            // 
+            // toolStrip
+            // 
+            this.toolStrip.AutoSize = false;
+            this.toolStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.btnSalva});
+            this.toolStrip.Location = new System.Drawing.Point(0, 0);
+            this.toolStrip.Name = "toolStrip";
+            this.toolStrip.Size = new System.Drawing.Size(691, 29);
+            this.toolStrip.TabIndex = 1;
+            this.toolStrip.Text = "toolStrip1";
+            // 
+            // btnSalva
+            // 
+            this.btnSalva.Image = global::NCCQuiz.Properties.Resources.save;
+            this.btnSalva.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.btnSalva.Name = "btnSalva";
+            this.btnSalva.Size = new System.Drawing.Size(54, 26);
+            this.btnSalva.Text = "Salva";
+            this.btnSalva.Click += new System.EventHandler(this.btnSalva_Click);
+            // 
+            // gpDettaglio
+            // 
+            this.gpDettaglio.Controls.Add(this.txtRisposta);
+            this.gpDettaglio.Controls.Add(this.label1);
+            this.gpDettaglio.Controls.Add(this.chkCorretta);
+            this.gpDettaglio.Location = new System.Drawing.Point(5, 32);
+            this.gpDettaglio.Name = "gpDettaglio";
+            this.gpDettaglio.Size = new System.Drawing.Size(681, 135);
+            this.gpDettaglio.TabIndex = 2;
+            this.gpDettaglio.TabStop = false;
+            this.gpDettaglio.Text = "Dettaglio";
+            // 
+            // txtRisposta
+            // 
+            this.txtRisposta.Location = new System.Drawing.Point(83, 27);
+            this.txtRisposta.Multiline = true;
+            this.txtRisposta.Name = "txtRisposta";
+            this.txtRisposta.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
+            this.txtRisposta.Size = new System.Drawing.Size(592, 70);
+            this.txtRisposta.TabIndex = 0;
+            // 
+            // label1
+            // 
+            this.label1.AutoSize = true;
+            this.label1.Location = new System.Drawing.Point(10, 30);
+            this.label1.Name = "label1";
+            this.label1.Size = new System.Drawing.Size(62, 14);
+            this.label1.TabIndex = 1;
+            this.label1.Text = "Risposta :";
+            // 
+            // chkCorretta
+            // 
+            this.chkCorretta.AutoSize = true;
+            this.chkCorretta.Location = new System.Drawing.Point(83, 105);
+            this.chkCorretta.Name = "chkCorretta";
+            this.chkCorretta.Size = new System.Drawing.Size(68, 18);
+            this.chkCorretta.TabIndex = 2;
+            this.chkCorretta.Text = "Corretta";
+            this.chkCorretta.UseVisualStyleBackColor = true;
             // 
             // frmRispostaLS
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 450);
+            this.ClientSize = new System.Drawing.Size(691, 173);
+            this.Controls.Add(this.gpDettaglio);
+            this.Controls.Add(this.toolStrip);
+            this.Font = new System.Drawing.Font("Calibri", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
             this.Name = "frmRispostaLS";
-            this.Text = "frmRispostaLS";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "Risposta";
+            this.Load += new System.EventHandler(this.frmRispostaLS_Load);
+            this.toolStrip.ResumeLayout(false);
+            this.toolStrip.PerformLayout();
+            this.gpDettaglio.ResumeLayout(false);
+            this.gpDettaglio.PerformLayout();
             this.ResumeLayout(false);
 
         }
 
         #endregion
+
+        private System.Windows.Forms.ToolStrip toolStrip;
+        private System.Windows.Forms.ToolStripButton btnSalva;
+        private System.Windows.Forms.GroupBox gpDettaglio;
+        private System.Windows.Forms.TextBox txtRisposta;
+        private System.Windows.Forms.Label label1;
+        private System.Windows.Forms.CheckBox chkCorretta;
     }
 }
