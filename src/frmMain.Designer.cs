@@ -38,6 +38,7 @@ namespace NCCQuiz
             this.mnuImpostaEnti = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuImpostaStazioni = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuImpostaStatali = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuImpostaOspedali = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuDocumenti = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuSetting = new System.Windows.Forms.ToolStripMenuItem();
@@ -53,6 +54,7 @@ namespace NCCQuiz
             this.mnuOspedaliTest = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuStazioniTest = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuStataliTest = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuDomandeTestLS = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator18 = new System.Windows.Forms.ToolStripSeparator();
@@ -128,6 +130,7 @@ namespace NCCQuiz
             this.mnuEnti,
             this.toolStripSeparator4,
             this.mnuImpostaStazioni,
+            this.mnuImpostaStatali,
             this.mnuImpostaOspedali,
             this.mnuDocumenti,
             this.mnuSetting,
@@ -300,6 +303,15 @@ namespace NCCQuiz
             this.mnuImpostaStazioni.Text = "&Imposta Stazioni";
             this.mnuImpostaStazioni.Click += new System.EventHandler(this.mnuImpostaStazioni_Click);
             // 
+            // mnuImpostaStatali
+            // 
+            this.mnuImpostaStatali.Image = global::NCCQuiz.Properties.Resources.setting32x32;
+            this.mnuImpostaStatali.ImageTransparentColor = System.Drawing.Color.Black;
+            this.mnuImpostaStatali.Name = "mnuImpostaStatali";
+            this.mnuImpostaStatali.Size = new System.Drawing.Size(356, 28);
+            this.mnuImpostaStatali.Text = "&Imposta Statali";
+            this.mnuImpostaStatali.Click += new System.EventHandler(this.mnuImpostaStatali_Click);
+            // 
             // mnuImpostaOspedali
             // 
             this.mnuImpostaOspedali.Image = global::NCCQuiz.Properties.Resources.setting32x32;
@@ -350,6 +362,7 @@ namespace NCCQuiz
             this.mnuOspedaliTest,
             this.toolStripSeparator10,
             this.mnuStazioniTest,
+            this.mnuStataliTest,
             this.toolStripSeparator11,
             this.mnuDomandeTestLS,
             this.toolStripSeparator18,
@@ -427,6 +440,16 @@ namespace NCCQuiz
             this.mnuStazioniTest.Size = new System.Drawing.Size(249, 28);
             this.mnuStazioniTest.Text = "&Quiz Stazioni";
             this.mnuStazioniTest.Click += new System.EventHandler(this.mnuStazioniTest_Click);
+            // 
+            // mnuStataliTest
+            // 
+            this.mnuStataliTest.Checked = true;
+            this.mnuStataliTest.CheckState = System.Windows.Forms.CheckState.Checked;
+            this.mnuStataliTest.Image = global::NCCQuiz.Properties.Resources.quiz;
+            this.mnuStataliTest.Name = "mnuStataliTest";
+            this.mnuStataliTest.Size = new System.Drawing.Size(249, 28);
+            this.mnuStataliTest.Text = "Quiz &Statali";
+            this.mnuStataliTest.Click += new System.EventHandler(this.mnuStataliTest_Click);
             // 
             // toolStripSeparator11
             // 
@@ -825,5 +848,7 @@ namespace NCCQuiz
         private System.Windows.Forms.SaveFileDialog saveFileDialog;
         private System.Windows.Forms.OpenFileDialog openFileDialog;
         private System.Windows.Forms.ToolStripMenuItem mnuVideoHelp;
+        private System.Windows.Forms.ToolStripMenuItem mnuImpostaStatali;
+        private System.Windows.Forms.ToolStripMenuItem mnuStataliTest;
     }
 }
