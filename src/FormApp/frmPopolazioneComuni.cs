@@ -69,6 +69,12 @@ namespace NCCQuiz.FormApp
                 }
 
                 dgvComuni.DataSource = comuniFiltrati;
+                // A new list rebuilds the columns, so they are set again.
+                dgvComuni.Columns[0].Visible = false;
+                dgvComuni.Columns[1].Width = 300;
+                dgvComuni.Columns[2].Width = 80;
+                dgvComuni.Columns[3].Width = 120;
+                dgvComuni.Columns[4].Width = 120;
             }
             catch (Exception ex)
             {

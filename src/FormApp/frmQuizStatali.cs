@@ -41,6 +41,12 @@ namespace NCCQuiz.FormApp
                     lista.Add(cur);
                 }
                 grdVieDisponibili.DataSource = lista;
+                // A new list rebuilds the columns, so they are set again.
+                grdVieDisponibili.Columns[0].Visible = false;
+                grdVieDisponibili.Columns[1].Visible = false;
+                grdVieDisponibili.Columns[2].Width = 330;
+                grdVieDisponibili.Columns[3].Visible = false;
+                grdVieDisponibili.Columns[4].Visible = false;
             }
             catch (Exception ex)
             { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -59,6 +65,11 @@ namespace NCCQuiz.FormApp
                     lista.Add(cur);
                 }
                 grdComuniDisponibili.DataSource = lista;
+                grdComuniDisponibili.Columns[0].Visible = false;
+                grdComuniDisponibili.Columns[1].Width = 330;
+                grdComuniDisponibili.Columns[2].Visible = false;
+                grdComuniDisponibili.Columns[3].Visible = false;
+                grdComuniDisponibili.Columns[4].Visible = false;
             }
             catch (Exception ex)
             { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
