@@ -32,11 +32,7 @@ namespace NCCQuiz.FormApp
                 listaComuniDisponibili = objComuni.getComuni();
 
                 dgvComuni.DataSource = listaComuniDisponibili;
-                dgvComuni.Columns[0].Visible = false;
-                dgvComuni.Columns[1].Width = 300;
-                dgvComuni.Columns[2].Width = 80;
-                dgvComuni.Columns[3].Width = 120;
-                dgvComuni.Columns[4].Width = 120;
+                ImpostaColonne();
             }
             catch (Exception ex)
             {
@@ -69,17 +65,22 @@ namespace NCCQuiz.FormApp
                 }
 
                 dgvComuni.DataSource = comuniFiltrati;
-                // A new list rebuilds the columns, so they are set again.
-                dgvComuni.Columns[0].Visible = false;
-                dgvComuni.Columns[1].Width = 300;
-                dgvComuni.Columns[2].Width = 80;
-                dgvComuni.Columns[3].Width = 120;
-                dgvComuni.Columns[4].Width = 120;
+                ImpostaColonne();
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
+        }
+
+        // The town code is hidden; a new list rebuilds the columns, so the filter sets them again.
+        private void ImpostaColonne()
+        {
+            dgvComuni.Columns[0].Visible = false;
+            dgvComuni.Columns[1].Width = 300;
+            dgvComuni.Columns[2].Width = 80;
+            dgvComuni.Columns[3].Width = 120;
+            dgvComuni.Columns[4].Width = 120;
         }
     }
 }

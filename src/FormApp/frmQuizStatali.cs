@@ -42,11 +42,7 @@ namespace NCCQuiz.FormApp
                 }
                 grdVieDisponibili.DataSource = lista;
                 // A new list rebuilds the columns, so they are set again.
-                grdVieDisponibili.Columns[0].Visible = false;
-                grdVieDisponibili.Columns[1].Visible = false;
-                grdVieDisponibili.Columns[2].Width = 330;
-                grdVieDisponibili.Columns[3].Visible = false;
-                grdVieDisponibili.Columns[4].Visible = false;
+                ImpostaColonneVie(grdVieDisponibili);
             }
             catch (Exception ex)
             { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -65,11 +61,7 @@ namespace NCCQuiz.FormApp
                     lista.Add(cur);
                 }
                 grdComuniDisponibili.DataSource = lista;
-                grdComuniDisponibili.Columns[0].Visible = false;
-                grdComuniDisponibili.Columns[1].Width = 330;
-                grdComuniDisponibili.Columns[2].Visible = false;
-                grdComuniDisponibili.Columns[3].Visible = false;
-                grdComuniDisponibili.Columns[4].Visible = false;
+                ImpostaColonneComuni(grdComuniDisponibili);
             }
             catch (Exception ex)
             { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -206,11 +198,7 @@ namespace NCCQuiz.FormApp
                     listaVieRisposte.Add(itemRisposta);
                     grdVieImpostate.DataSource = null;
                     grdVieImpostate.DataSource = listaVieRisposte;
-                    grdVieImpostate.Columns[0].Visible = false;
-                    grdVieImpostate.Columns[1].Visible = false;
-                    grdVieImpostate.Columns[2].Width = 330;
-                    grdVieImpostate.Columns[3].Visible = false;
-                    grdVieImpostate.Columns[4].Visible = false;
+                    ImpostaColonneVie(grdVieImpostate);
                 }
             }
             catch (Exception ex) { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -230,11 +218,7 @@ namespace NCCQuiz.FormApp
                 listaVieRisposte.Remove(cur);
                 grdVieImpostate.DataSource = null;
                 grdVieImpostate.DataSource = listaVieRisposte;
-                grdVieImpostate.Columns[0].Visible = false;
-                grdVieImpostate.Columns[1].Visible = false;
-                grdVieImpostate.Columns[2].Width = 330;
-                grdVieImpostate.Columns[3].Visible = false;
-                grdVieImpostate.Columns[4].Visible = false;
+                ImpostaColonneVie(grdVieImpostate);
             }
             catch (Exception ex) { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
@@ -261,11 +245,7 @@ namespace NCCQuiz.FormApp
                     listaComuniRisposte.Add(itemRispostaComune);
                     grdComuniImpostati.DataSource = null;
                     grdComuniImpostati.DataSource = listaComuniRisposte;
-                    grdComuniImpostati.Columns[0].Visible = false;
-                    grdComuniImpostati.Columns[1].Width = 330;
-                    grdComuniImpostati.Columns[2].Visible = false;
-                    grdComuniImpostati.Columns[3].Visible = false;
-                    grdComuniImpostati.Columns[4].Visible = false;
+                    ImpostaColonneComuni(grdComuniImpostati);
                 }
             }
             catch (Exception ex) { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -285,11 +265,7 @@ namespace NCCQuiz.FormApp
                 listaComuniRisposte.Remove(cur);
                 grdComuniImpostati.DataSource = null;
                 grdComuniImpostati.DataSource = listaComuniRisposte;
-                grdComuniImpostati.Columns[0].Visible = false;
-                grdComuniImpostati.Columns[1].Width = 330;
-                grdComuniImpostati.Columns[2].Visible = false;
-                grdComuniImpostati.Columns[3].Visible = false;
-                grdComuniImpostati.Columns[4].Visible = false;
+                ImpostaColonneComuni(grdComuniImpostati);
             }
             catch (Exception ex) { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
         }
@@ -329,11 +305,7 @@ namespace NCCQuiz.FormApp
                 listaVieDisponibili = new List<NCCQuiz.Entity.Vie>();
                 listaVieDisponibili = objVie.getVie();
                 grdVieDisponibili.DataSource = listaVieDisponibili;
-                grdVieDisponibili.Columns[0].Visible = false;
-                grdVieDisponibili.Columns[1].Visible = false;
-                grdVieDisponibili.Columns[2].Width = 330;
-                grdVieDisponibili.Columns[3].Visible = false;
-                grdVieDisponibili.Columns[4].Visible = false;
+                ImpostaColonneVie(grdVieDisponibili);
             }
             catch (Exception ex)
             { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -347,15 +319,29 @@ namespace NCCQuiz.FormApp
                 listaComuniDisponibili = new List<NCCQuiz.Entity.Comuni>();
                 listaComuniDisponibili = objComuni.getComuni();
                 grdComuniDisponibili.DataSource = listaComuniDisponibili;
-                grdComuniDisponibili.Columns[0].Visible = false;
-                grdComuniDisponibili.Columns[1].Width = 330;
-                grdComuniDisponibili.Columns[2].Visible = false;
-                grdComuniDisponibili.Columns[3].Visible = false;
-                grdComuniDisponibili.Columns[4].Visible = false;
+                ImpostaColonneComuni(grdComuniDisponibili);
             }
             catch (Exception ex)
             { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
             finally { objComuni.Dispose(); }
+        }
+
+        // Only the name column of a street or town grid is shown; a new list rebuilds the columns.
+        private void ImpostaColonneVie(DataGridView grd)
+        {
+            grd.Columns[0].Visible = false;
+            grd.Columns[1].Visible = false;
+            grd.Columns[2].Width = 330;
+            grd.Columns[3].Visible = false;
+            grd.Columns[4].Visible = false;
+        }
+        private void ImpostaColonneComuni(DataGridView grd)
+        {
+            grd.Columns[0].Visible = false;
+            grd.Columns[1].Width = 330;
+            grd.Columns[2].Visible = false;
+            grd.Columns[3].Visible = false;
+            grd.Columns[4].Visible = false;
         }
     }
 }
