@@ -108,9 +108,10 @@ namespace NCCQuiz.FormApp
 
                 try
                 {
-                    // A header click gives RowIndex -1 and a non-numeric cell makes int.Parse
-                    // throw; both end in the message box below.
-                    string IDVia = dgvVie.Rows[e.RowIndex].Cells[0].Value.ToString();
+                    // The id is read by its column's name: filtering binds the grid again and
+                    // puts the button column first. A header click gives RowIndex -1 and ends in
+                    // the message box below.
+                    string IDVia = dgvVie.Rows[e.RowIndex].Cells["IDVia"].Value.ToString();
 
                     var myList =
                         from _vie in listaVieDisponibili

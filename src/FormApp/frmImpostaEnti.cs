@@ -304,6 +304,7 @@ namespace NCCQuiz.FormApp
                                 break;
                             }
                         }
+                        listaVieImpostate = new List<Entity.Vie>(listaVieImpostate);
                         dgvVieImpostate.DataSource = null;
                         dgvVieImpostate.DataSource = listaVieImpostate;
                         dgvVieImpostate.Columns[0].Visible = false;

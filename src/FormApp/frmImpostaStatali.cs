@@ -369,6 +369,7 @@ namespace NCCQuiz.FormApp
                 int row = objStatali.UpdateVia(IDStatale, 0);
 
                 listaVieImpostate.Remove(itemVia);
+                listaVieImpostate = new List<Vie>(listaVieImpostate);
                 this.grdVieImpostate.DataSource = null;
                 this.grdVieImpostate.DataSource = listaVieImpostate;
                 this.grdVieImpostate.Columns[0].Visible = false;
@@ -485,6 +486,7 @@ namespace NCCQuiz.FormApp
                 {
 
                     listaComuniImpostati.Remove(itemComune);
+                    listaComuniImpostati = new List<Comuni>(listaComuniImpostati);
                     this.grdComuniImpostati.DataSource = null;
                     this.grdComuniImpostati.DataSource = listaComuniImpostati;
                     this.grdComuniImpostati.Columns[0].Visible = false;

@@ -134,6 +134,7 @@ namespace NCCQuiz.FormApp
                     else
                     {
                         listaVieImpostate.RemoveAll(v => v.IDVia == myIDVia);
+                        listaVieImpostate = new List<Entity.Vie>(listaVieImpostate);
                         grdVieImpostate.DataSource = null;
                         grdVieImpostate.DataSource = listaVieImpostate;
                     }

@@ -132,7 +132,7 @@ namespace NCCQuiz.FormApp
                 dgvDomande.Columns[1].Width = 470;
                 dgvDomande.Columns[1].DefaultCellStyle.WrapMode = DataGridViewTriState.True;
 
-                dgvRisposte.DataSource = null;
+                dgvRisposte.DataSource = new List<RisposteEsame>();
                 dgvRisposte.Enabled = true;
                 gpRisposte.Text = "Seleziona una risposta";
 

@@ -157,6 +157,7 @@ namespace NCCQuiz.FormApp
                 // message.
                 Entity.Vie itemRemove = listaVieRispostePS.Where(v => v.IDVia == IDVia).Last();
                 listaVieRispostePS.Remove(itemRemove);
+                listaVieRispostePS = new List<Entity.Vie>(listaVieRispostePS);
                 grdVieImpostatePS.DataSource = null;
                 grdVieImpostatePS.DataSource = listaVieRispostePS;
                 grdVieImpostatePS.Columns[0].Visible = false;
@@ -211,6 +212,7 @@ namespace NCCQuiz.FormApp
                 int IDVia = int.Parse(grdVieImpostateOS.Rows[grdVieImpostateOS.SelectedRows[0].Index].Cells[0].Value.ToString());
                 Entity.Vie itemRemove = listaVieRisposteOS.Where(v => v.IDVia == IDVia).Last();
                 listaVieRisposteOS.Remove(itemRemove);
+                listaVieRisposteOS = new List<Entity.Vie>(listaVieRisposteOS);
                 grdVieImpostateOS.DataSource = null;
                 grdVieImpostateOS.DataSource = listaVieRisposteOS;
                 grdVieImpostateOS.Columns[0].Visible = false;

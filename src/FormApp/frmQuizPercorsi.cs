@@ -367,6 +367,7 @@ namespace NCCQuiz.FormApp
                 // removed, whichever of the duplicate rows is selected.
                 var srvRemove = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
                 listaVieRisposte.Remove(srvRemove);
+                listaVieRisposte = new List<Vie>(listaVieRisposte);
 
                 grdVieImpostate.DataSource = null;
                 grdVieImpostate.DataSource = listaVieRisposte;

@@ -191,8 +191,9 @@ namespace NCCQuiz.FormApp
                 // clicks.
                 Entity.Vie list = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
                 listaVieRisposte.Remove(list);
-                // Clearing DataSource first forces a rebind. A List<T> raises no change events,
-                // and assigning the same list again would not refresh the grid.
+                // A new list is bound: bound again, the same list keeps the removed row as the
+                // grid's current row. Clearing DataSource first forces a rebind.
+                listaVieRisposte = new List<Entity.Vie>(listaVieRisposte);
                 grdVieImpostate.DataSource = null;
 
                 grdVieImpostate.DataSource = listaVieRisposte;

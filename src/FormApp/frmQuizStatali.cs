@@ -216,6 +216,7 @@ namespace NCCQuiz.FormApp
                 int IDVia = Int32.Parse(grdVieImpostate.Rows[grdVieImpostate.SelectedRows[0].Index].Cells[0].Value.ToString());
                 NCCQuiz.Entity.Vie cur = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
                 listaVieRisposte.Remove(cur);
+                listaVieRisposte = new List<NCCQuiz.Entity.Vie>(listaVieRisposte);
                 grdVieImpostate.DataSource = null;
                 grdVieImpostate.DataSource = listaVieRisposte;
                 ImpostaColonneVie(grdVieImpostate);
@@ -263,6 +264,7 @@ namespace NCCQuiz.FormApp
                 string CodiceComune = grdComuniImpostati.Rows[grdComuniImpostati.SelectedRows[0].Index].Cells[0].Value.ToString();
                 NCCQuiz.Entity.Comuni cur = listaComuniRisposte.Where(v => v.CodiceComune == CodiceComune).Last();
                 listaComuniRisposte.Remove(cur);
+                listaComuniRisposte = new List<NCCQuiz.Entity.Comuni>(listaComuniRisposte);
                 grdComuniImpostati.DataSource = null;
                 grdComuniImpostati.DataSource = listaComuniRisposte;
                 ImpostaColonneComuni(grdComuniImpostati);

@@ -214,6 +214,7 @@ namespace NCCQuiz.FormApp
                 // drops only that object.
                 NCCQuiz.Entity.Vie cur = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
                 listaVieRisposte.Remove(cur);
+                listaVieRisposte = new List<NCCQuiz.Entity.Vie>(listaVieRisposte);
                 grdVieImpostate.DataSource = null;
                 grdVieImpostate.DataSource = listaVieRisposte;
                 grdVieImpostate.Columns[0].Visible = false;

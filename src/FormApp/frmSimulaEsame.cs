@@ -196,12 +196,10 @@ namespace NCCQuiz.FormApp
 
                 // DOMANDE STRANIERE
                 Random rndDLS = new Random();
-                // Shuffles the numbers 1 to TotDomandeLS and keeps the first four, so the four are
-                // always distinct. With TotDomandeLS = 10 they are four different values from 1 to
-                // 10. With fewer than four questions, fewer are taken. The numbers are used as
-                // IDDomanda values below, so the foreign questions of this language are expected
-                // to be numbered 1 to TotDomandeLS.
-                List<int> _temp = Enumerable.Range(1, TotDomandeLS).OrderBy(x => rndDLS.Next()).Take(4).ToList();
+                // Shuffles the IDDomanda values of this language's questions and keeps the first
+                // four, so the four are always distinct. With fewer than four questions, fewer are
+                // taken.
+                List<int> _temp = listaDomandeLS.Select(d => d.IDDomanda).OrderBy(x => rndDLS.Next()).Take(4).ToList();
 
                 foreach (int _t in _temp)
                 {
@@ -240,8 +238,7 @@ namespace NCCQuiz.FormApp
                                  .Where(d => d.IDDomanda == NDomandeRandomLS[i])
                                  .Last();
 
-                    // The same holds for foreign questions: a drawn number with no matching
-                    // IDDomanda ends the setup in the catch.
+                    // The drawn ids are this language's own, so each one finds its question.
                     listaDomandeQuizLS.Add(itemDLS);
 
                     itemDomandaEsame = new DomandaEsame();

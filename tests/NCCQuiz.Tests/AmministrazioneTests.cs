@@ -241,11 +241,16 @@ namespace NCCQuiz.Tests
                 Assert.Equal(IdVia("CORSO SEMPIONE"), Db.Conta("SELECT IDViaOrigine FROM STATALI"));
                 Premi(f, "grdComuniDisponibili", 1, "RHO", "btnAddComune_Click");
                 Assert.Equal("015182", Db.Valore("SELECT CodiceComune FROM STATALI_COMUNI WHERE IDStatale = 1"));
+                Premi(f, "grdComuniDisponibili", 1, "MILANO", "btnAddComune_Click");
 
                 Premi(f, "grdVieImpostate", 2, "CORSO SEMPIONE", "btnRemoveVia_Click");
                 Assert.Equal(0, Db.Conta("SELECT IDViaOrigine FROM STATALI"));
-                Premi(f, "grdComuniImpostati", 1, "RHO", "btnRemoveComune_Click");
+                // the last row removed, then another town added
+                Assert.Empty(Premi(f, "grdComuniImpostati", 1, "MILANO", "btnRemoveComune_Click"));
+                Assert.Empty(Premi(f, "grdComuniImpostati", 1, "RHO", "btnRemoveComune_Click"));
                 Assert.Equal(0, Righe("STATALI_COMUNI"));
+                Assert.Empty(Premi(f, "grdComuniDisponibili", 1, "MILANO", "btnAddComune_Click"));
+                Assert.Equal(1, Ui.Campo<DataGridView>(f, "grdComuniImpostati").Rows.Count);
             }
         }
 

@@ -128,6 +128,13 @@ namespace NCCQuiz.Tests
 
             frmBrowser mappa = Application.OpenForms.OfType<frmBrowser>().Single();
             Assert.Equal("https://www.google.com/maps/search/?api=1&query=45.4606,9.1838", Ui.Campo<TextBox>(mappa, "txtIndirizzo").Text);
+            mappa.Close();
+
+            // filtered, the grid is bound again and its columns come in another order
+            Ui.Campo<TextBox>(form, "txtFilter").Text = "dante";
+            Assert.Empty(Ui.Invoca(form, "dgvVie_CellClick", null, new DataGridViewCellEventArgs(dgvVie.Columns["btn"].Index, 0)));
+            mappa = Application.OpenForms.OfType<frmBrowser>().Single();
+            Assert.Equal("https://www.google.com/maps/search/?api=1&query=45.4664,9.1839", Ui.Campo<TextBox>(mappa, "txtIndirizzo").Text);
         }
     }
 }

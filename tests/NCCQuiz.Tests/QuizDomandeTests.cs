@@ -86,6 +86,51 @@ namespace NCCQuiz.Tests
         }
 
         [Fact]
+        public void UnNuovoGiroDopoUnaRispostaNonPrimaNonChiudeIlQuiz()
+        {
+            Db.Esegui("INSERT INTO DOMANDE (IDDomanda, Domanda) VALUES (1, 'Domanda 1')");
+            Db.Esegui("INSERT INTO RISPOSTE (IDRisposta, IDDomanda, Risposta, Corretta) VALUES (1, 1, 'A', 0), (2, 1, 'B', 0), (3, 1, 'C', 1)");
+
+            frmQuizDomande form = Ui.Apri(new frmQuizDomande());
+            for (int giro = 0; giro < 2; giro++)
+            {
+                Assert.Empty(Ui.Invoca(form, "btnIniziaQuiz_Click"));
+                form.Refresh();
+                RispondiConUnClic(form, 1, 3);
+                Assert.Empty(Ui.Invoca(form, "btnVerificaRisposte_Click"));
+            }
+            Assert.Equal(2, Db.Conta("SELECT COUNT(*) FROM TREND WHERE Esatte = 1"));
+            form.Close();
+        }
+
+        [Fact]
+        public void UnAltraLinguaEUnNuovoGiroDopoUnaRispostaNonPrimaNonChiudonoIlQuiz()
+        {
+            Db.Esegui("INSERT INTO LINGUE (IDLingua, Descrizione) VALUES (1, 'Inglese'), (2, 'Francese')");
+            for (int l = 1; l <= 2; l++)
+            {
+                Db.Esegui("INSERT INTO DOMANDELS (IDDomanda, IDLingua, Domanda) VALUES (1, " + l + ", 'Question'), (2, " + l + ", 'Question')");
+                for (int q = 1; q <= 2; q++)
+                    Db.Esegui("INSERT INTO RISPOSTELS (IDRisposta, IDLingua, IDDomanda, Risposta, Corretta) VALUES (1, " + l + ", " + q + ", 'A', 0), (2, " + l + ", " + q + ", 'B', 1)");
+            }
+
+            frmQuizDomandeLS form = Ui.Apri(new frmQuizDomandeLS());
+            ComboBox cboLingua = Ui.Campo<ComboBox>(form, "cboLingua");
+            foreach (int lingua in new[] { 1, 1, 2 })
+            {
+                cboLingua.SelectedIndex = lingua;
+                form.Refresh();
+                Assert.Empty(Ui.Invoca(form, "btnIniziaQuiz_Click"));
+                form.Refresh();
+                RispondiConUnClic(form, 1, 1);
+                RispondiConUnClic(form, 2, 2);
+                Assert.Empty(Ui.Invoca(form, "btnVerificaRisposte_Click"));
+            }
+            Assert.Equal(3, Db.Conta("SELECT COUNT(*) FROM TrendLS WHERE Esatte = 1 AND Errate = 1"));
+            form.Close();
+        }
+
+        [Fact]
         public void ConSelezionaIlQuizLinguaNonParte()
         {
             Db.Esegui("INSERT INTO LINGUE (IDLingua, Descrizione) VALUES (1, 'Inglese')");
@@ -116,6 +161,19 @@ namespace NCCQuiz.Tests
 
             DataGridView dgvRisposte = Ui.Campo<DataGridView>(form, "dgvRisposte");
             dgvRisposte.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[1].Value == idRisposta).Cells[4].Value = true;
+        }
+
+        /// <summary>
+        /// As Rispondi, with the question's and the answer's rows made their grids' current ones,
+        /// as a click makes them.
+        /// </summary>
+        private static void RispondiConUnClic(Form form, int idDomanda, int idRisposta)
+        {
+            Rispondi(form, idDomanda, idRisposta);
+            DataGridView dgvDomande = Ui.Campo<DataGridView>(form, "dgvDomande");
+            dgvDomande.CurrentCell = dgvDomande.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[0].Value == idDomanda).Cells[1];
+            DataGridView dgvRisposte = Ui.Campo<DataGridView>(form, "dgvRisposte");
+            dgvRisposte.CurrentCell = dgvRisposte.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[1].Value == idRisposta).Cells[3];
         }
     }
 }

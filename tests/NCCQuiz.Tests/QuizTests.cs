@@ -102,6 +102,32 @@ namespace NCCQuiz.Tests
             f.Close();
         }
 
+        [Theory]
+        [InlineData(typeof(frmQuizPercorsi), "cboPercorsi", "btnAdd_Click", "btnRemove_Click", "grdVieImpostate")]
+        [InlineData(typeof(frmQuizPiazze), "cboPiazze", "btnAdd_Click", "btnRemove_Click", "grdVieImpostate")]
+        [InlineData(typeof(frmQuizStazioni), "cboStazioni", "btnAdd_Click", "btnRemove_Click", "grdVieImpostate")]
+        [InlineData(typeof(frmQuizOspedali), "cboOspedali", "btnAddPS_Click", "btnRemovePS_Click", "grdVieImpostatePS")]
+        [InlineData(typeof(frmQuizOspedali), "cboOspedali", "btnAddOS_Click", "btnRemoveOS_Click", "grdVieImpostateOS")]
+        public void TogliereLUltimaOUnaRispostaInMezzoNonBloccaIlQuiz(Type tipo, string combo, string aggiungi, string togli, string griglia)
+        {
+            Db.Esegui("INSERT INTO PERCORSI VALUES (1, 'DANTE - CORDUSIO'); INSERT INTO PIAZZE VALUES (1, 'PIAZZA CORDUSIO', '45.465', '9.186')");
+            Db.Esegui("INSERT INTO STAZIONI VALUES (1, 'STAZIONE CADORNA', 1); INSERT INTO STATALI VALUES (1, 'SS 33 DEL SEMPIONE', 1)");
+            Db.Esegui("INSERT INTO STRUTTURE_OSPEDALIERE VALUES (1, 'OSPEDALE MAGGIORE', 7, 6, '45.457', '9.195')");
+            Form f = Ui.Apri((Form)Activator.CreateInstance(tipo));
+            Ui.Messaggi(delegate { Ui.Campo<ComboBox>(f, combo).SelectedIndex = 1; });
+            DataGridView impostate = Ui.Campo<DataGridView>(f, griglia);
+
+            Rispondi(f, aggiungi, "BROLETTO", "OREFICI", "SOLFERINO");
+            impostate.CurrentCell = impostate.Rows[2].Cells[2];
+            Assert.Empty(Ui.Invoca(f, togli));
+            Rispondi(f, aggiungi, "DANTE");
+            impostate.CurrentCell = impostate.Rows[1].Cells[2];
+            Assert.Empty(Ui.Invoca(f, togli));
+            Rispondi(f, aggiungi, "PONTACCIO");
+            Assert.Equal(new[] { "VIA BROLETTO", "VIA DANTE", "VIA PONTACCIO" }, impostate.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value));
+            f.Close();
+        }
+
         [Fact]
         public void SimulazioneDi16DomandeValutataESalvataNelTrend()
         {
@@ -111,7 +137,8 @@ namespace NCCQuiz.Tests
                 Db.Esegui("INSERT INTO DOMANDE VALUES (" + d + ", 'DOMANDA " + d + "')");
                 Db.Esegui("INSERT INTO RISPOSTE VALUES (1, " + d + ", 'A', 0), (2, " + d + ", 'B', 1), (3, " + d + ", 'C', 0)");
             }
-            for (int d = 1; d <= 4; d++)
+            // the foreign question 2 of 5 was deleted
+            foreach (int d in new[] { 1, 3, 4, 5 })
             {
                 Db.Esegui("INSERT INTO DOMANDELS VALUES (" + d + ", 1, 'QUESTION " + d + "')");
                 Db.Esegui("INSERT INTO RISPOSTELS VALUES (1, 1, " + d + ", 'A', 1), (2, 1, " + d + ", 'B', 0), (3, 1, " + d + ", 'C', 0)");

@@ -51,11 +51,15 @@ namespace NCCQuiz.Tests
             Assert.Equal("Verifica Risposte\nIndirizzo Esatto!\nComuni Esatti!\n", Assert.Single(esatte));
             Assert.NotEqual("", Ui.Campo<TextBox>(f, "txtTempo").Text);
 
-            // Another street, and Monza moved after Lecco.
+            // Another street, and Monza moved after Lecco; Milano added and taken off as the last row.
             Ui.Invoca(f, "btnRemove_Click");
             Aggiungi(f, "txtFilter", "dante", "grdVieDisponibili", "btnAdd_Click");
-            Scegli(Ui.Campo<DataGridView>(f, "grdComuniImpostati"), 0);
-            Ui.Invoca(f, "btnRemoveComune_Click");
+            Aggiungi(f, "txtFilterComune", "milano", "grdComuniDisponibili", "btnAddComune_Click");
+            DataGridView impostati = Ui.Campo<DataGridView>(f, "grdComuniImpostati");
+            impostati.CurrentCell = impostati.Rows[2].Cells[1];
+            Assert.Empty(Ui.Invoca(f, "btnRemoveComune_Click"));
+            impostati.CurrentCell = impostati.Rows[0].Cells[1];
+            Assert.Empty(Ui.Invoca(f, "btnRemoveComune_Click"));
             Aggiungi(f, "txtFilterComune", "monza", "grdComuniDisponibili", "btnAddComune_Click");
 
             List<string> errate = Ui.Invoca(f, "btnVerificaRisposte_Click");
