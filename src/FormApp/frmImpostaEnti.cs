@@ -225,10 +225,10 @@ namespace NCCQuiz.FormApp
 
                         listaVieImpostate.Add(itemVie);
 
-                        // DataSource is cleared first so the grid rebinds to the list's current
-                        // contents. Setting the same reference again would not show the added row.
+                        // A copy is bound: bound again, the same list keeps its old current row,
+                        // which a removed answer may have left out of range.
                         dgvVieImpostate.DataSource = null;
-                        dgvVieImpostate.DataSource = listaVieImpostate;
+                        dgvVieImpostate.DataSource = new List<Entity.Vie>(listaVieImpostate);
                         dgvVieImpostate.Columns[0].Visible = false;
                         dgvVieImpostate.Columns[1].Visible = false;
                         dgvVieImpostate.Columns[2].Width = 330;
@@ -304,9 +304,8 @@ namespace NCCQuiz.FormApp
                                 break;
                             }
                         }
-                        listaVieImpostate = new List<Entity.Vie>(listaVieImpostate);
                         dgvVieImpostate.DataSource = null;
-                        dgvVieImpostate.DataSource = listaVieImpostate;
+                        dgvVieImpostate.DataSource = new List<Entity.Vie>(listaVieImpostate);
                         dgvVieImpostate.Columns[0].Visible = false;
                         dgvVieImpostate.Columns[1].Visible = false;
                         dgvVieImpostate.Columns[2].Width = 330;

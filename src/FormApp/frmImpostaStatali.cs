@@ -319,12 +319,11 @@ namespace NCCQuiz.FormApp
                     {
 
                         listaVieImpostate.Add(itemVia);
-                        // Clearing DataSource before reassigning the same List forces a rebind.
-                        // List<T> raises no change notifications, and assigning the same reference
-                        // again does nothing. The rebind regenerates the columns, which is why
-                        // they are hidden again below.
+                        // A copy is bound: bound again, the same list keeps its old current row,
+                        // which a removed answer may have left out of range.
+                        // The columns are regenerated, so they are hidden again below.
                         this.grdVieImpostate.DataSource = null;
-                        this.grdVieImpostate.DataSource = listaVieImpostate;
+                        this.grdVieImpostate.DataSource = new List<Vie>(listaVieImpostate);
 
                         this.grdVieImpostate.Columns[0].Visible = false;
                         this.grdVieImpostate.Columns[1].Visible = false;
@@ -369,9 +368,8 @@ namespace NCCQuiz.FormApp
                 int row = objStatali.UpdateVia(IDStatale, 0);
 
                 listaVieImpostate.Remove(itemVia);
-                listaVieImpostate = new List<Vie>(listaVieImpostate);
                 this.grdVieImpostate.DataSource = null;
-                this.grdVieImpostate.DataSource = listaVieImpostate;
+                this.grdVieImpostate.DataSource = new List<Vie>(listaVieImpostate);
                 this.grdVieImpostate.Columns[0].Visible = false;
                 this.grdVieImpostate.Columns[1].Visible = false;
                 this.grdVieImpostate.Columns[2].Width = 330;
@@ -429,10 +427,10 @@ namespace NCCQuiz.FormApp
                     {
 
                         listaComuniImpostati.Add(itemComune);
-                        // Cleared first so that binding the same List reference again refreshes
-                        // the rows.
+                        // A copy is bound: bound again, the same list keeps its old current row,
+                        // which a removed answer may have left out of range.
                         this.grdComuniImpostati.DataSource = null;
-                        this.grdComuniImpostati.DataSource = listaComuniImpostati;
+                        this.grdComuniImpostati.DataSource = new List<Comuni>(listaComuniImpostati);
 
                         this.grdComuniImpostati.Columns[0].Visible = false;
                         this.grdComuniImpostati.Columns[1].Width = 330;
@@ -486,9 +484,8 @@ namespace NCCQuiz.FormApp
                 {
 
                     listaComuniImpostati.Remove(itemComune);
-                    listaComuniImpostati = new List<Comuni>(listaComuniImpostati);
                     this.grdComuniImpostati.DataSource = null;
-                    this.grdComuniImpostati.DataSource = listaComuniImpostati;
+                    this.grdComuniImpostati.DataSource = new List<Comuni>(listaComuniImpostati);
                     this.grdComuniImpostati.Columns[0].Visible = false;
                     this.grdComuniImpostati.Columns[1].Width = 330;
                     this.grdComuniImpostati.Columns[2].Visible = false;

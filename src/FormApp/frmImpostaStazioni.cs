@@ -85,10 +85,10 @@ namespace NCCQuiz.FormApp
                     else
                     {
                         listaVieImpostate.Add(itemVie);
-                        // List<T> raises no change notifications, so the source is cleared and set
-                        // again to make the grid show the changed list.
+                        // A copy is bound: bound again, the same list keeps its old current row,
+                        // which a removed answer may have left out of range.
                         grdVieImpostate.DataSource = null;
-                        grdVieImpostate.DataSource = listaVieImpostate;
+                        grdVieImpostate.DataSource = new List<Entity.Vie>(listaVieImpostate);
                     }
                 }
 
@@ -134,9 +134,8 @@ namespace NCCQuiz.FormApp
                     else
                     {
                         listaVieImpostate.RemoveAll(v => v.IDVia == myIDVia);
-                        listaVieImpostate = new List<Entity.Vie>(listaVieImpostate);
                         grdVieImpostate.DataSource = null;
-                        grdVieImpostate.DataSource = listaVieImpostate;
+                        grdVieImpostate.DataSource = new List<Entity.Vie>(listaVieImpostate);
                     }
                 }
             }

@@ -129,11 +129,11 @@ namespace NCCQuiz.FormApp
                     itemRispostaPS.Latitude = latitudine;
 
                     listaVieRispostePS.Add(itemRispostaPS);
-                    // Reassigning the same List<T> would not refresh the grid, because a plain
-                    // list raises no change events. Clearing it first forces a rebind, and the
-                    // columns are regenerated, so they must be hidden again.
+                    // A copy is bound: bound again, the same list keeps its old current row,
+                    // which a removed answer may have left out of range.
+                    // The columns are regenerated, so they must be hidden again.
                     grdVieImpostatePS.DataSource = null;
-                    grdVieImpostatePS.DataSource = listaVieRispostePS;
+                    grdVieImpostatePS.DataSource = new List<Entity.Vie>(listaVieRispostePS);
                     grdVieImpostatePS.Columns[0].Visible = false;
                     grdVieImpostatePS.Columns[1].Visible = false;
                     grdVieImpostatePS.Columns[2].Width = 330;
@@ -157,9 +157,8 @@ namespace NCCQuiz.FormApp
                 // message.
                 Entity.Vie itemRemove = listaVieRispostePS.Where(v => v.IDVia == IDVia).Last();
                 listaVieRispostePS.Remove(itemRemove);
-                listaVieRispostePS = new List<Entity.Vie>(listaVieRispostePS);
                 grdVieImpostatePS.DataSource = null;
-                grdVieImpostatePS.DataSource = listaVieRispostePS;
+                grdVieImpostatePS.DataSource = new List<Entity.Vie>(listaVieRispostePS);
                 grdVieImpostatePS.Columns[0].Visible = false;
                 grdVieImpostatePS.Columns[1].Visible = false;
                 grdVieImpostatePS.Columns[2].Width = 330;
@@ -191,7 +190,7 @@ namespace NCCQuiz.FormApp
 
                     listaVieRisposteOS.Add(itemRispostaOS);
                     grdVieImpostateOS.DataSource = null;
-                    grdVieImpostateOS.DataSource = listaVieRisposteOS;
+                    grdVieImpostateOS.DataSource = new List<Entity.Vie>(listaVieRisposteOS);
                     grdVieImpostateOS.Columns[0].Visible = false;
                     grdVieImpostateOS.Columns[1].Visible = false;
                     grdVieImpostateOS.Columns[2].Width = 330;
@@ -212,9 +211,8 @@ namespace NCCQuiz.FormApp
                 int IDVia = int.Parse(grdVieImpostateOS.Rows[grdVieImpostateOS.SelectedRows[0].Index].Cells[0].Value.ToString());
                 Entity.Vie itemRemove = listaVieRisposteOS.Where(v => v.IDVia == IDVia).Last();
                 listaVieRisposteOS.Remove(itemRemove);
-                listaVieRisposteOS = new List<Entity.Vie>(listaVieRisposteOS);
                 grdVieImpostateOS.DataSource = null;
-                grdVieImpostateOS.DataSource = listaVieRisposteOS;
+                grdVieImpostateOS.DataSource = new List<Entity.Vie>(listaVieRisposteOS);
                 grdVieImpostateOS.Columns[0].Visible = false;
                 grdVieImpostateOS.Columns[1].Visible = false;
                 grdVieImpostateOS.Columns[2].Width = 330;

@@ -153,11 +153,10 @@ namespace NCCQuiz.FormApp
 
                     listaVieRisposte.Add(itemRisposta);
 
-                    // Assigning the same list instance again does not refresh the grid, because
-                    // List<T> raises no change events. Clearing DataSource first forces the rows
-                    // and columns to be rebuilt.
+                    // A copy is bound: bound again, the same list keeps its old current row,
+                    // which a removed answer may have left out of range.
                     grdVieImpostate.DataSource = null;
-                    grdVieImpostate.DataSource = listaVieRisposte;
+                    grdVieImpostate.DataSource = new List<Vie>(listaVieRisposte);
                     // Column indexes follow the Vie property order Add relies on: 0 ID, 2 name, 3
                     // latitude, 4 longitude. Only the name stays visible.
                     grdVieImpostate.Columns[0].Visible = false;
@@ -367,10 +366,9 @@ namespace NCCQuiz.FormApp
                 // removed, whichever of the duplicate rows is selected.
                 var srvRemove = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
                 listaVieRisposte.Remove(srvRemove);
-                listaVieRisposte = new List<Vie>(listaVieRisposte);
 
                 grdVieImpostate.DataSource = null;
-                grdVieImpostate.DataSource = listaVieRisposte;
+                grdVieImpostate.DataSource = new List<Vie>(listaVieRisposte);
                 grdVieImpostate.Columns[0].Visible = false;
                 grdVieImpostate.Columns[1].Visible = false;
                 grdVieImpostate.Columns[2].Width = 330;

@@ -191,12 +191,11 @@ namespace NCCQuiz.FormApp
                 // clicks.
                 Entity.Vie list = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
                 listaVieRisposte.Remove(list);
-                // A new list is bound: bound again, the same list keeps the removed row as the
-                // grid's current row. Clearing DataSource first forces a rebind.
-                listaVieRisposte = new List<Entity.Vie>(listaVieRisposte);
+                // A copy is bound: bound again, the same list keeps its old current row,
+                // which a removed answer may have left out of range.
                 grdVieImpostate.DataSource = null;
 
-                grdVieImpostate.DataSource = listaVieRisposte;
+                grdVieImpostate.DataSource = new List<Entity.Vie>(listaVieRisposte);
 
                 // Rebinding regenerates the columns, so they must be hidden again each time. Cell
                 // 0 is IDVia, 2 the name, 3 Latitude, 4 Longitude.
@@ -352,7 +351,7 @@ namespace NCCQuiz.FormApp
 
                     grdVieImpostate.DataSource = null;
 
-                    grdVieImpostate.DataSource = listaVieRisposte;
+                    grdVieImpostate.DataSource = new List<Entity.Vie>(listaVieRisposte);
 
                     grdVieImpostate.Columns[0].Visible = false;
                     grdVieImpostate.Columns[1].Visible = false;

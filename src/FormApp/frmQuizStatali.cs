@@ -197,7 +197,7 @@ namespace NCCQuiz.FormApp
                     itemRisposta.Latitude = Latitude;
                     listaVieRisposte.Add(itemRisposta);
                     grdVieImpostate.DataSource = null;
-                    grdVieImpostate.DataSource = listaVieRisposte;
+                    grdVieImpostate.DataSource = new List<NCCQuiz.Entity.Vie>(listaVieRisposte);
                     ImpostaColonneVie(grdVieImpostate);
                 }
             }
@@ -216,9 +216,8 @@ namespace NCCQuiz.FormApp
                 int IDVia = Int32.Parse(grdVieImpostate.Rows[grdVieImpostate.SelectedRows[0].Index].Cells[0].Value.ToString());
                 NCCQuiz.Entity.Vie cur = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
                 listaVieRisposte.Remove(cur);
-                listaVieRisposte = new List<NCCQuiz.Entity.Vie>(listaVieRisposte);
                 grdVieImpostate.DataSource = null;
-                grdVieImpostate.DataSource = listaVieRisposte;
+                grdVieImpostate.DataSource = new List<NCCQuiz.Entity.Vie>(listaVieRisposte);
                 ImpostaColonneVie(grdVieImpostate);
             }
             catch (Exception ex) { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }
@@ -245,7 +244,7 @@ namespace NCCQuiz.FormApp
                     itemRispostaComune.Denominazione = Denominazione;
                     listaComuniRisposte.Add(itemRispostaComune);
                     grdComuniImpostati.DataSource = null;
-                    grdComuniImpostati.DataSource = listaComuniRisposte;
+                    grdComuniImpostati.DataSource = new List<NCCQuiz.Entity.Comuni>(listaComuniRisposte);
                     ImpostaColonneComuni(grdComuniImpostati);
                 }
             }
@@ -264,9 +263,8 @@ namespace NCCQuiz.FormApp
                 string CodiceComune = grdComuniImpostati.Rows[grdComuniImpostati.SelectedRows[0].Index].Cells[0].Value.ToString();
                 NCCQuiz.Entity.Comuni cur = listaComuniRisposte.Where(v => v.CodiceComune == CodiceComune).Last();
                 listaComuniRisposte.Remove(cur);
-                listaComuniRisposte = new List<NCCQuiz.Entity.Comuni>(listaComuniRisposte);
                 grdComuniImpostati.DataSource = null;
-                grdComuniImpostati.DataSource = listaComuniRisposte;
+                grdComuniImpostati.DataSource = new List<NCCQuiz.Entity.Comuni>(listaComuniRisposte);
                 ImpostaColonneComuni(grdComuniImpostati);
             }
             catch (Exception ex) { MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error); }

@@ -183,10 +183,10 @@ namespace NCCQuiz.FormApp
                     itemRisposta.Longitude = Longitude;
                     itemRisposta.Latitude = Latitude;
                     listaVieRisposte.Add(itemRisposta);
-                    // Resetting to null and then assigning the same List forces a rebind; a plain
-                    // List raises no change events, so the grid would not show the new item.
+                    // A copy is bound: bound again, the same list keeps its old current row,
+                    // which a removed answer may have left out of range.
                     grdVieImpostate.DataSource = null;
-                    grdVieImpostate.DataSource = listaVieRisposte;
+                    grdVieImpostate.DataSource = new List<NCCQuiz.Entity.Vie>(listaVieRisposte);
                     // Columns are addressed by position in Entity.Vie's property order: 0 is the
                     // id read back through Cells[0], 2 the name, 3 and 4 the coordinates. Hidden
                     // columns still hold their values.
@@ -214,9 +214,8 @@ namespace NCCQuiz.FormApp
                 // drops only that object.
                 NCCQuiz.Entity.Vie cur = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
                 listaVieRisposte.Remove(cur);
-                listaVieRisposte = new List<NCCQuiz.Entity.Vie>(listaVieRisposte);
                 grdVieImpostate.DataSource = null;
-                grdVieImpostate.DataSource = listaVieRisposte;
+                grdVieImpostate.DataSource = new List<NCCQuiz.Entity.Vie>(listaVieRisposte);
                 grdVieImpostate.Columns[0].Visible = false;
                 grdVieImpostate.Columns[1].Visible = false;
                 grdVieImpostate.Columns[2].Width = 330;

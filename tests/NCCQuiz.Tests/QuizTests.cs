@@ -123,8 +123,12 @@ namespace NCCQuiz.Tests
             Rispondi(f, aggiungi, "DANTE");
             impostate.CurrentCell = impostate.Rows[1].Cells[2];
             Assert.Empty(Ui.Invoca(f, togli));
+            Assert.Equal(new[] { "VIA BROLETTO", "VIA DANTE" }, impostate.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value));
+            // emptied, then a new answer: it is the selected row that the check reads
+            Assert.Empty(Ui.Invoca(f, togli));
+            Assert.Empty(Ui.Invoca(f, togli));
             Rispondi(f, aggiungi, "PONTACCIO");
-            Assert.Equal(new[] { "VIA BROLETTO", "VIA DANTE", "VIA PONTACCIO" }, impostate.Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[2].Value));
+            Assert.Equal("VIA PONTACCIO", impostate.SelectedRows.Cast<DataGridViewRow>().Single().Cells[2].Value);
             f.Close();
         }
 
