@@ -33,7 +33,7 @@ namespace NCCQuiz.FormApp
         {
             // L'indice 0 è "Seleziona": nessun quiz può iniziare
             dgvDomande.DataSource = null;
-            dgvRisposte.DataSource = null;
+            dgvRisposte.DataSource = new List<RisposteEsame>();
 
             if (cboLingua.SelectedIndex < 1)
                 btnIniziaQuiz.Enabled = false;

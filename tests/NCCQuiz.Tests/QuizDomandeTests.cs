@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using NCCQuiz.FormApp;
 using Xunit;
@@ -95,7 +97,7 @@ namespace NCCQuiz.Tests
             for (int giro = 0; giro < 2; giro++)
             {
                 Assert.Empty(Ui.Invoca(form, "btnIniziaQuiz_Click"));
-                form.Refresh();
+                Dipingi(form);
                 RispondiConUnClic(form, 1, 3);
                 Assert.Empty(Ui.Invoca(form, "btnVerificaRisposte_Click"));
             }
@@ -119,11 +121,13 @@ namespace NCCQuiz.Tests
             foreach (int lingua in new[] { 1, 1, 2 })
             {
                 cboLingua.SelectedIndex = lingua;
-                form.Refresh();
+                Dipingi(form);
                 Assert.Empty(Ui.Invoca(form, "btnIniziaQuiz_Click"));
-                form.Refresh();
-                RispondiConUnClic(form, 1, 1);
-                RispondiConUnClic(form, 2, 2);
+                Dipingi(form);
+                // the questions in their order, the last one answered right
+                DataGridView dgvDomande = Ui.Campo<DataGridView>(form, "dgvDomande");
+                RispondiConUnClic(form, (int)dgvDomande.Rows[0].Cells[0].Value, 1);
+                RispondiConUnClic(form, (int)dgvDomande.Rows[1].Cells[0].Value, 2);
                 Assert.Empty(Ui.Invoca(form, "btnVerificaRisposte_Click"));
             }
             Assert.Equal(3, Db.Conta("SELECT COUNT(*) FROM TrendLS WHERE Esatte = 1 AND Errate = 1"));
@@ -161,6 +165,27 @@ namespace NCCQuiz.Tests
 
             DataGridView dgvRisposte = Ui.Campo<DataGridView>(form, "dgvRisposte");
             dgvRisposte.Rows.Cast<DataGridViewRow>().Single(r => (int)r.Cells[1].Value == idRisposta).Cells[4].Value = true;
+        }
+
+        /// <summary>
+        /// Paints the two grids; an error while a grid paints would end the program, here it is
+        /// caught and must not happen.
+        /// </summary>
+        private static void Dipingi(Form form)
+        {
+            List<Exception> errori = new List<Exception>();
+            ThreadExceptionEventHandler conta = (s, e) => errori.Add(e.Exception);
+            Application.ThreadException += conta;
+            try
+            {
+                Ui.Campo<DataGridView>(form, "dgvDomande").Refresh();
+                Ui.Campo<DataGridView>(form, "dgvRisposte").Refresh();
+            }
+            finally
+            {
+                Application.ThreadException -= conta;
+            }
+            Assert.Empty(errori);
         }
 
         /// <summary>
