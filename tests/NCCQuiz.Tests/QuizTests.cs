@@ -111,7 +111,7 @@ namespace NCCQuiz.Tests
         public void TogliereLUltimaOUnaRispostaInMezzoNonBloccaIlQuiz(Type tipo, string combo, string aggiungi, string togli, string griglia)
         {
             Db.Esegui("INSERT INTO PERCORSI VALUES (1, 'DANTE - CORDUSIO'); INSERT INTO PIAZZE VALUES (1, 'PIAZZA CORDUSIO', '45.465', '9.186')");
-            Db.Esegui("INSERT INTO STAZIONI VALUES (1, 'STAZIONE CADORNA', 1); INSERT INTO STATALI VALUES (1, 'SS 33 DEL SEMPIONE', 1)");
+            Db.Esegui("INSERT INTO STAZIONI VALUES (1, 'STAZIONE CADORNA', 1)");
             Db.Esegui("INSERT INTO STRUTTURE_OSPEDALIERE VALUES (1, 'OSPEDALE MAGGIORE', 7, 6, '45.457', '9.195')");
             Form f = Ui.Apri((Form)Activator.CreateInstance(tipo));
             Ui.Messaggi(delegate { Ui.Campo<ComboBox>(f, combo).SelectedIndex = 1; });
