@@ -46,7 +46,7 @@ namespace NCCQuiz.BLL
             return PercorsiDettaglioDAL.getPercorsiImpostati(IDPercorso);
         }
 
-        [DataObjectMethod(DataObjectMethodType.Update, true)]
+        [DataObjectMethod(DataObjectMethodType.Insert, true)]
         public int Insert(NCCQuiz.Entity.PercorsiDettaglio item)
         {
             // The int comes back from the DAL as it is.

@@ -46,7 +46,7 @@ namespace NCCQuiz.BLL
             return PiazzeDettaglioDAL.getPiazzeImpostate(IDPiazza);
         }
 
-        [DataObjectMethod(DataObjectMethodType.Update, true)]
+        [DataObjectMethod(DataObjectMethodType.Insert, true)]
         public int Insert(NCCQuiz.Entity.PiazzeDettaglio item)
         {
             // The int comes back from the DAL as it is.

@@ -35,15 +35,13 @@ namespace NCCQuiz.DAL
                 mySQL.Append("SELECT COMUNILOMBARDI.* ");
                 mySQL.Append("FROM COMUNILOMBARDI ");
                 mySQL.Append("INNER JOIN STATALI_COMUNI ON COMUNILOMBARDI.CodiceComune = STATALI_COMUNI.CodiceComune ");
-                mySQL.Append("WHERE COMUNILOMBARDI.CodiceComune IN (SELECT CodiceComune ");
-                mySQL.Append("FROM STATALI_COMUNI ");
-                // IDStatale is an int, so it is concatenated as plain digits; for 12 the clause
-                // reads WHERE IDStatale = 12.
-                mySQL.Append("WHERE IDStatale = " + IDStatale + ") ");
+                // Only this road's links are joined, so a town linked to other roads too comes
+                // once, in this road's ORDINE.
+                mySQL.Append("WHERE STATALI_COMUNI.IDStatale = ? ");
                 mySQL.Append("ORDER BY STATALI_COMUNI.ORDINE; ");
 
 
-                using (OleDbDataReader dr = myhelper.ExecuteReader(mySQL.ToString(), CommandType.Text, null))
+                using (OleDbDataReader dr = myhelper.ExecuteReader(mySQL.ToString(), CommandType.Text, new OleDbParameter("@IDStatale", IDStatale)))
                 {
                     // A null reader yields null, not an empty list, so callers must test for both.
                     if (dr == null)

@@ -66,6 +66,9 @@ namespace NCCQuiz.DAL
                     // getMaxID opens its own connection from frmMain.ConnectionSTR, separate from
                     // myhelper.
                     myID = getMaxID();
+                    // -1 is getMaxID's error: nothing is inserted and the error is returned.
+                    if (myID == -1)
+                        return -1;
                     StringBuilder mySQL = new StringBuilder("INSERT INTO Domande (IDDomanda,Domanda) ");
                     // With an empty table the new question gets 1; with a highest key of 57 it
                     // gets 58.
@@ -428,7 +431,7 @@ namespace NCCQuiz.DAL
             }
             finally
             {
-                if (MyConn.State == ConnectionState.Open)
+                if (MyConn != null && MyConn.State == ConnectionState.Open)
                     MyConn.Close();
             }
 

@@ -53,6 +53,9 @@ namespace NCCQuiz.DAL {
                     // getMaxID opens its own connection, separate from helper, and reads the
                     // number before the insert runs.
                     int lastID = getMaxID(item.IDLingua);
+                    // -1 is getMaxID's error: nothing is inserted and the error is returned.
+                    if (lastID == -1)
+                        return -1;
                     StringBuilder sbSql = new StringBuilder("INSERT INTO DomandeLS (IDDomanda,IDLingua,Domanda) ");
                     sbSql.Append("VALUES (" + lastID + "," + item.IDLingua + ",'" + (item.Domanda ?? string.Empty).Replace("'", "''") + "')");
                     retValue = helper.ExecuteNonQuery(sbSql.ToString(),
@@ -87,9 +90,9 @@ namespace NCCQuiz.DAL {
                     // it.
                     if (retValue > -1) {
                         sbSql = new StringBuilder("DELETE FROM DOMANDELS ");
-                        // This delete matches IDDomanda alone, so the question row is removed in
-                        // every language that uses that id.
-                        sbSql.Append("WHERE IDDOMANDA=" + item.IDDomanda);
+                        // Ids are numbered per language, so the question is matched in its own
+                        // language only, as its answers are.
+                        sbSql.Append("WHERE IDDOMANDA=" + item.IDDomanda + " AND IDLINGUA=" + item.IDLingua);
                         sql = sbSql.ToString();
 
                         retValue = helper.ExecuteNonQuery(sql,
@@ -344,7 +347,7 @@ namespace NCCQuiz.DAL {
                 Console.WriteLine(ex.Message);
                 return -1;
             } finally {
-                if (Conn.State == ConnectionState.Open) {
+                if (Conn != null && Conn.State == ConnectionState.Open) {
                     Conn.Close();
                 }
             }

@@ -126,6 +126,9 @@ namespace NCCQuiz.DAL
                 {
                     // SQL
                     int ordine = getMaxOrdine(item.IDPercorso);
+                    // -1 is getMaxOrdine's error: nothing is inserted and the error is returned.
+                    if (ordine == -1)
+                        return -1;
 
                     StringBuilder sql = new StringBuilder("INSERT INTO PERCORSI_DETT (IDPERCORSO,ORDINE,IDVIA)");
                     sql.Append("VALUES(" + item.IDPercorso + "," + ordine + "," + item.IDVia + ")");
@@ -203,7 +206,7 @@ namespace NCCQuiz.DAL
             {
                 // The connection is closed in finally so it is released on both the success path
                 // and the error path.
-                if (oledbconn.State == ConnectionState.Open)
+                if (oledbconn != null && oledbconn.State == ConnectionState.Open)
                     oledbconn.Close();
             }
         }

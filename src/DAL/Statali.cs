@@ -321,7 +321,7 @@ namespace NCCQuiz.DAL
         /// <summary>
         /// Appends a town to the end of the road's list. Its Ordine is one more than the current
         /// maximum, which is read through a separate connection before the insert. Returns the
-        /// affected row count, or -1 on an exception.
+        /// affected row count, or -1 on an exception or when that maximum cannot be read.
         /// </summary>
         public int InsertComune(NCCQuiz.Entity.StataliComuni item)
         {
@@ -335,6 +335,9 @@ namespace NCCQuiz.DAL
                     // For example, existing Ordine values 1, 2 and 5 give 6, and a road with no
                     // towns gives 1.
                     int ordine = getMaxOrdine(item.IDStatale);
+                    // -1 is getMaxOrdine's error: nothing is inserted and the error is returned.
+                    if (ordine == -1)
+                        return -1;
 
                     StringBuilder query = new StringBuilder("INSERT INTO STATALI_COMUNI (IDSTATALE,CODICECOMUNE,ORDINE) ");
                     query.Append("VALUES(" + item.IDStatale + ",'" + EscapeSql(item.CodiceComune) + "'," + ordine + ")");
@@ -416,7 +419,7 @@ namespace NCCQuiz.DAL
 
             finally
             {
-                if (Cnn.State == ConnectionState.Open)
+                if (Cnn != null && Cnn.State == ConnectionState.Open)
                 {
                     Cnn.Close();
                 }

@@ -29,11 +29,10 @@ namespace NCCQuiz.DAL
                 using (HelperDBAccess db = new HelperDBAccess())
                 {
                     System.Text.StringBuilder sql = new System.Text.StringBuilder("INSERT INTO TRENDSIMULAZIONEESAME (DATA, ESATTE,ERRATE) ");
-                    // DateTime.Now.Date drops the time of day, so HH:mm always renders as 00:00.
-                    // The '/' in the format is replaced by the current culture's date separator.
-                    // The text is day first, then month.
-                    sql.Append("VALUES('"+DateTime.Now.Date.ToString("dd/MM/yyyy HH:mm")+"'," + item.Esatte + "," + item.Errate + ")");
-                    retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
+                    // DateTime.Now.Date drops the time of day. The date goes as a parameter, not
+                    // as text, so no culture's day and month order can swap it.
+                    sql.Append("VALUES(?," + item.Esatte + "," + item.Errate + ")");
+                    retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, new System.Data.OleDb.OleDbParameter("@DATA", DateTime.Now.Date));
                 }
 
                 return retval;

@@ -1,6 +1,5 @@
 // Stand-in for System.Data.OleDb.OleDbCommand over Mono.Data.Sqlite (see OleDbConnection.cs).
-// It translates the only Access SQL the program uses: SELECT TOP n, and the 'dd/MM/yyyy HH:mm'
-// date text written into a date column.
+// It translates the only Access SQL the program uses: SELECT TOP n.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -64,7 +63,7 @@ namespace System.Data.OleDb
             Match top = Regex.Match(sql, @"^\s*SELECT\s+TOP\s+(\d+)\s+", RegexOptions.IgnoreCase);
             if (top.Success)
                 sql = "SELECT " + sql.Substring(top.Length).TrimEnd(' ', ';') + " LIMIT " + top.Groups[1].Value;
-            return Regex.Replace(sql, @"'(\d{2})[^\d'](\d{2})[^\d'](\d{4}) (\d{2})[^\d'](\d{2})'", "'$3-$2-$1 $4:$5'");
+            return sql;
         }
 
         public void Dispose()

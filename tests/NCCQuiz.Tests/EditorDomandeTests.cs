@@ -102,6 +102,21 @@ namespace NCCQuiz.Tests
         }
 
         [Fact]
+        public void EliminaDomandaLSTogliSoloQuellaDellaLingua()
+        {
+            Db.Esegui("INSERT INTO LINGUE (IDLingua, Descrizione) VALUES (2, 'Tedesco')");
+            Db.Esegui("INSERT INTO DOMANDELS VALUES (1, 1, 'Question'), (1, 2, 'Question')");
+            Db.Esegui("INSERT INTO RISPOSTELS VALUES (1, 1, 1, 'Yes', 1), (1, 2, 1, 'Ja', 1)");
+            frmImpostaDomandeLS chiamante = ApriLS();
+            DataGridView dgvDomande = Ui.Campo<DataGridView>(chiamante, "dgvDomande");
+            dgvDomande.CurrentCell = dgvDomande.Rows[0].Cells[2];
+
+            Assert.Contains("Domanda eliminata correttamente", Ui.Invoca(chiamante, "btnEliminaDomanda_Click"));
+            Assert.Equal("2", Db.Valore("SELECT group_concat(IDLingua) FROM DOMANDELS"));
+            Assert.Equal("2", Db.Valore("SELECT group_concat(IDLingua) FROM RISPOSTELS"));
+        }
+
+        [Fact]
         public void TestoVuotoNonSiSalva()
         {
             frmImpostaDomande chiamante = Ui.Apri(new frmImpostaDomande());

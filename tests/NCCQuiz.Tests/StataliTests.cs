@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using NCCQuiz.FormApp;
 using Xunit;
@@ -65,6 +66,21 @@ namespace NCCQuiz.Tests
             List<string> errate = Ui.Invoca(f, "btnVerificaRisposte_Click");
             Assert.Equal("Verifica Risposte\nIndirizzo Errato!\nComuni Errati, fai attenzione all'ordine!\n", Assert.Single(errate));
             f.Dispose();
+        }
+
+        [Fact]
+        public void ImpostaStataliMostraIComuniDellaStradaUnaVoltaNelSuoOrdine()
+        {
+            Db.Esegui("INSERT INTO STATALI VALUES (36, 'SS36 DEL LAGO DI COMO', 0), (35, 'SS35 DEI GIOVI', 0)");
+            Db.Esegui("INSERT INTO STATALI_COMUNI VALUES (36, '015146', 1), (36, '108033', 2), (35, '108033', 1), (35, '015146', 2)");
+
+            using (frmImpostaStatali f = Ui.Apri(new frmImpostaStatali()))
+            {
+                // the roads by name, after the empty entry: SS35, SS36
+                Ui.Messaggi(delegate { Ui.Campo<ComboBox>(f, "cboStatali").SelectedIndex = 2; });
+                DataGridView impostati = Ui.Campo<DataGridView>(f, "grdComuniImpostati");
+                Assert.Equal(new[] { "MILANO", "MONZA" }, impostati.Rows.Cast<DataGridViewRow>().Select(r => ((Entity.Comuni)r.DataBoundItem).Denominazione));
+            }
         }
 
         private static void Aggiungi(Form f, string filtro, string testo, string griglia, string handler)
