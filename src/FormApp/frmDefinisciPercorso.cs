@@ -51,19 +51,22 @@ namespace NCCQuiz.FormApp
                 int ret =  0;
                 // A null itemPercorsi means insert and a non-null one means update. After an
                 // insert it keeps the new entity, so the next Salva takes the update branch until
-                // Nuovo clears it.
+                // Nuovo clears it; after a failed insert it is dropped, so the next Salva inserts.
                 if (itemPercorsi != null)
                 {
                     // This edits the object bound to the grid row in place, before the save result
-                    // is known.
+                    // is known; a failed update puts the stored name back.
+                    string nome = itemPercorsi.Percorso;
                     itemPercorsi.Percorso = txtNome.Text;
                     ret = objPercorsi.UpdatePercorsi(itemPercorsi);
+                    if (ret < 1) itemPercorsi.Percorso = nome;
                 }
                 else
                 {
                     itemPercorsi = new Entity.Percorsi();
                     itemPercorsi.Percorso = txtNome.Text;
                     ret = objPercorsi.InsertPercorsi(itemPercorsi);
+                    if (ret < 1) itemPercorsi = null;
                 }
                 // Any positive result counts as success, and the grid is reloaded from the store.
                 if (ret > 0)
@@ -107,6 +110,8 @@ namespace NCCQuiz.FormApp
                             txtID.Text = "";
                          
                             txtNome.Text = "";
+                            // The deleted route is no longer selected, so the next Salva inserts.
+                            itemPercorsi = null;
                             CaricaPercorsi();
                             MessageBox.Show("Percorso eliminato correttamente", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
@@ -137,9 +142,9 @@ namespace NCCQuiz.FormApp
             if (e.ColumnIndex > 0 && e.ColumnIndex < 2)
             {
                 
-                // With FullRowSelect and MultiSelect off, SelectedRows[0] is the single
-                // highlighted row.
-                itemPercorsi = (NCCQuiz.Entity.Percorsi)dgvPercorsi.SelectedRows[0].DataBoundItem;
+                // The entered row is read by its index: the selection may not have moved to it
+                // yet, and may hold no row at all.
+                itemPercorsi = (NCCQuiz.Entity.Percorsi)dgvPercorsi.Rows[e.RowIndex].DataBoundItem;
                 if (itemPercorsi != null)
                 {                    
                     txtID.Text = itemPercorsi.IDPercorso.ToString();
@@ -151,7 +156,9 @@ namespace NCCQuiz.FormApp
 
         private void CaricaPercorsi()
         {
-            objPercorsi = new BLL.Percorsi();
+            // A local of its own, so the object of a Salva or Elimina that reloads the list is the
+            // one their finally disposes.
+            BLL.Percorsi objPercorsi = new BLL.Percorsi();
             try
             {
                 listaPercorsi = new List<Entity.Percorsi>();

@@ -162,6 +162,8 @@ namespace NCCQuiz.FormApp
                         txtNome.Text = "";
                         txtLatitude.Text = "";
                         txtLongitude.Text = "";
+                        // The deleted stand is no longer selected, so the next Save inserts.
+                        itemPiazze = null;
 
                         CaricaPiazze();
                         MessageBox.Show("Piazza eliminata correttamente", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -181,7 +183,7 @@ namespace NCCQuiz.FormApp
         private void dgvPiazze_RowEnter(object sender, DataGridViewCellEventArgs e)
         {
             
-            // An empty grid has no selected row, so reading SelectedRows[0] below would throw.
+            // An empty grid has no row to read.
             if (dgvPiazze.Rows.Count < 1)
             { return; }
 
@@ -191,7 +193,8 @@ namespace NCCQuiz.FormApp
             {
                 try
                 {
-                    itemPiazze = (Entity.Piazze)dgvPiazze.SelectedRows[0].DataBoundItem;
+                    // The entered row is read by its index: the selection may not have moved yet.
+                    itemPiazze = (Entity.Piazze)dgvPiazze.Rows[e.RowIndex].DataBoundItem;
                     if (itemPiazze != null)
                     {
                         txtID.Text = itemPiazze.IDPiazza.ToString();
@@ -237,7 +240,9 @@ namespace NCCQuiz.FormApp
 
         private void CaricaPiazze()
         {
-            objPiazze = new BLL.Piazze();
+            // A local of its own, so the object of a Save or Delete that reloads the list is the
+            // one their finally disposes.
+            BLL.Piazze objPiazze = new BLL.Piazze();
             try
             {
                 listaPiazze = new List<Entity.Piazze>();

@@ -43,7 +43,8 @@ namespace NCCQuiz.FormApp
             {
                 // Index 0 of the combo is the "Seleziona" placeholder with IDPiazza 0. Setting
                 // SelectedIndex = 0 on load fires this handler, and the > 0 test keeps the
-                // placeholder from loading any streets.
+                // placeholder from loading any streets; it empties the grids and the free list
+                // instead, so no street is added to or removed from square 0.
                 if (srv.IsNumericInt((cboPiazze.SelectedItem as Entity.Piazze).IDPiazza.ToString()))
                 {
                     int IDPiazza = int.Parse((cboPiazze.SelectedItem as Entity.Piazze).IDPiazza.ToString());
@@ -51,6 +52,12 @@ namespace NCCQuiz.FormApp
                     {
                         CaricaVie(IDPiazza);
                         CaricaPiazzeImpostate(IDPiazza);
+                    }
+                    else
+                    {
+                        listaVieDisponibili = new List<Entity.Vie>();
+                        grdVieDisponibili.DataSource = null;
+                        grdVieImpostate.DataSource = null;
                     }
                 }
             }
@@ -132,9 +139,9 @@ namespace NCCQuiz.FormApp
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
-            // An empty filter leaves the grid showing whatever it was last bound to.
+            // An empty filter shows all the free streets again.
             if (txtFilter.Text.Length < 1)
-            { }
+            { grdVieDisponibili.DataSource = listaVieDisponibili; }
             else
             {
                 try
@@ -209,7 +216,9 @@ namespace NCCQuiz.FormApp
 
         private void CaricaPiazzeImpostate(int IDPiazza)
         {
-            objPiazzeDettaglio = new BLL.PiazzeDettaglio();
+            // A local of its own, so the object of an add or removal that reloads the list is the
+            // one their finally disposes.
+            BLL.PiazzeDettaglio objPiazzeDettaglio = new BLL.PiazzeDettaglio();
 
             try
             {
@@ -227,7 +236,7 @@ namespace NCCQuiz.FormApp
             }
             catch (Exception ex)
             {
-                Console.WriteLine(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {
@@ -315,8 +324,7 @@ namespace NCCQuiz.FormApp
                     else 
                     {
                         // The free list is reloaded without the added street before the filter is
-                        // cleared. Clearing the text fires TextChanged, which does nothing when the text is
-                        // empty.
+                        // cleared. Clearing the text fires TextChanged, which binds that same list.
                         CaricaVie(IDPiazza);
                         CaricaPiazzeImpostate(IDPiazza);
                         txtFilter.Text = "";

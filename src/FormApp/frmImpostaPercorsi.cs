@@ -126,7 +126,8 @@ namespace NCCQuiz.FormApp
             // With no row selected nothing is inserted and no BLL object is created.
             if (grdVieDisponibili.SelectedRows.Count < 1) return;
 
-            objPercorsiDettaglio = new BLL.PercorsiDettaglio();
+            // A local: CaricaVieImpostate keeps its own object in the field, for btnMappaSView.
+            BLL.PercorsiDettaglio objPercorsiDettaglio = new BLL.PercorsiDettaglio();
             try
             {
                 itemPercorsiDettaglio = new Entity.PercorsiDettaglio();
@@ -149,8 +150,8 @@ namespace NCCQuiz.FormApp
                     else
                     {
                         CaricaVieImpostate(idPercorso);
-                        // Clearing the text fires TextChanged, which returns at once on empty
-                        // text.
+                        // Clearing the text fires TextChanged, which shows the full street list
+                        // again.
                         txtFilter.Text = "";
                         txtFilter.Focus();
 
@@ -182,12 +183,18 @@ namespace NCCQuiz.FormApp
                 if (srv.IsNumericInt((cboPercorsi.SelectedItem as Entity.Percorsi).IDPercorso.ToString()))
                 {
                     int ItensoP = int.Parse((cboPercorsi.SelectedItem as Entity.Percorsi).IDPercorso.ToString());
-                    // Only a positive id loads the two grids; choosing the placeholder leaves them
-                    // as they were.
+                    // Only a positive id loads the two grids; choosing the placeholder empties them
+                    // and the street list, so no street is added to or removed from route 0.
                     if (ItensoP > 0)
                     { 
                         CaricaVie(ItensoP);
                         CaricaVieImpostate(ItensoP);
+                    }
+                    else
+                    {
+                        listaVieDisponibili = new List<Entity.Vie>();
+                        grdVieDisponibili.DataSource = null;
+                        grdVieImpostate.DataSource = null;
                     }
                 }
             }
@@ -204,9 +211,8 @@ namespace NCCQuiz.FormApp
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
-            // An empty filter returns without rebinding, so the grid keeps the last filtered list
-            // until CaricaVie binds the full one again.
-            if (txtFilter.Text.Length < 1) return;
+            // An empty filter shows the full street list again.
+            if (txtFilter.Text.Length < 1) { grdVieDisponibili.DataSource = listaVieDisponibili; return; }
 
             try
             {
@@ -244,7 +250,8 @@ namespace NCCQuiz.FormApp
                 MessageBox.Show("Nella versione Demo questa funzione è disabilitata.", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Information);
             else
             {
-                objPercorsiDettaglio = new BLL.PercorsiDettaglio();
+                // A local, as in Add.
+                BLL.PercorsiDettaglio objPercorsiDettaglio = new BLL.PercorsiDettaglio();
                 try
                 {
                     itemPercorsiDettaglio = new Entity.PercorsiDettaglio();
@@ -373,8 +380,8 @@ namespace NCCQuiz.FormApp
 
         private void btnMappaSView_Click(object sender, EventArgs e)
         {
-            // objPercorsiDettaglio is only assigned once CaricaVieImpostate, Add or a removal has
-            // run. Until then this button does nothing. Index 0 is the "Seleziona" placeholder.
+            // objPercorsiDettaglio is only assigned once CaricaVieImpostate has run. Until then
+            // this button does nothing. Index 0 is the "Seleziona" placeholder.
             if (cboPercorsi.SelectedIndex < 1 || objPercorsiDettaglio == null) return;
 
             List<PercorsiDettaglioVia> listaPercorsi = new List<PercorsiDettaglioVia>();

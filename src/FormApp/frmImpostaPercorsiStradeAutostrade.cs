@@ -49,6 +49,11 @@ namespace NCCQuiz.FormApp
                     {
                         CaricaPuntiDiInteresse(IDStrada);
                     }
+                    else
+                    {
+                        // The placeholder shows no points, so none of another road stays editable.
+                        dgvPoints.DataSource = null;
+                    }
                 }
             }
             catch (Exception ex)
@@ -99,8 +104,8 @@ namespace NCCQuiz.FormApp
             objStrade = new NCCQuiz.BLL.Strade();
             try
             {
-                // itemStradePoints is the point last clicked or double-clicked, which is not
-                // necessarily the row currently selected in the grid.
+                // The point deleted is the row selected in the grid, however it was selected.
+                itemStradePoints = (StradePoints)dgvPoints.SelectedRows[0].DataBoundItem;
                 if (itemStradePoints != null)
                 {
                     int ResultDelete = objStrade.DeletePoint(itemStradePoints);
@@ -108,8 +113,8 @@ namespace NCCQuiz.FormApp
                     // and leaves the grid as it was.
                     if (ResultDelete > 0)
                     {
-                        // The list is reloaded for the deleted point's own road, not for the one
-                        // selected in the combo box.
+                        // The list is reloaded for the deleted point's own road, the one shown in
+                        // the grid.
                         CaricaPuntiDiInteresse(itemStradePoints.IDStrada);
                         MessageBox.Show("Punto di interesse eliminato correttamente", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
@@ -174,7 +179,9 @@ namespace NCCQuiz.FormApp
        
         private void CaricaPuntiDiInteresse(int IDStrada)
         {
-            objStrade = new NCCQuiz.BLL.Strade();
+            // A local of its own, so the object of an Elimina that reloads the list is the one its
+            // finally disposes.
+            NCCQuiz.BLL.Strade objStrade = new NCCQuiz.BLL.Strade();
             try
             {
                 listaStradePoints = new List<StradePoints>();
@@ -210,9 +217,8 @@ namespace NCCQuiz.FormApp
 
         private void dgvPoints_CellClick(object sender, DataGridViewCellEventArgs e)
         {
-            // The point used by Elimina is recorded only by a click on column 4, the one visible
-            // column, and only while an internet connection is present. A click elsewhere keeps
-            // the point recorded earlier.
+            // A click on column 4, the one visible column, records the point only while an
+            // internet connection is present. Elimina reads the selected row itself.
             if (e.ColumnIndex == 4)
             {
                 if (Utility.IsConnectedToInternet() == false)

@@ -206,12 +206,15 @@ namespace NCCQuiz.FormApp
         /// Each keystroke filters the full listaVieDisponibili into a new list, so the source is
         /// never narrowed. The typed text is upper-cased, and String.Contains is ordinal and
         /// case-sensitive. Names therefore match only where they are stored in upper case; for
-        /// example, "roma" is searched as "ROMA".
+        /// example, "roma" is searched as "ROMA". An empty box shows every street again.
         /// </summary>
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
             if (txtFilter.Text.Length < 1)
+            {
+                this.grdVieDisponibili.DataSource = listaVieDisponibili;
                 return;
+            }
 
             try
             {
@@ -238,12 +241,15 @@ namespace NCCQuiz.FormApp
 
         /// <summary>
         /// Filters the full municipality list on Denominazione, using the same upper-case,
-        /// case-sensitive match as the street filter.
+        /// case-sensitive match as the street filter. An empty box shows every municipality again.
         /// </summary>
         private void txtFilterComune_TextChanged(object sender, EventArgs e)
         {
             if (txtFilterComune.Text.Length < 1)
+            {
+                this.grdComuniDisponibili.DataSource = listaComuniDisponibili;
                 return;
+            }
 
             try
             {

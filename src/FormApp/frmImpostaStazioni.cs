@@ -38,11 +38,16 @@ namespace NCCQuiz.FormApp
         private void cboStazione_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Index 0 is the "Seleziona" placeholder with IDStazione 0, so only a real station
-            // loads its assigned roads.
+            // loads its assigned roads; the placeholder empties the grid, so no road of another
+            // station is left to remove.
             if (cboStazione.SelectedIndex > 0)
             {
                 int IDStazione = int.Parse((cboStazione.SelectedItem as Entity.Stazioni).IDStazione.ToString());
                 CaricaVieImpostate(IDStazione);
+            }
+            else
+            {
+                grdVieImpostate.DataSource = null;
             }
         }
         #endregion
@@ -154,8 +159,10 @@ namespace NCCQuiz.FormApp
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
+            // An empty box shows every road again.
             if (txtFilter.Text.Length < 1)
             {
+                grdVieDisponibili.DataSource = listaVieDisponibili;
                 return;
             }
             try
@@ -205,7 +212,7 @@ namespace NCCQuiz.FormApp
                 {
                     cboStazione.Items.Add(a);
                 }
-                // This raises SelectedIndexChanged, which does nothing for index 0.
+                // This raises SelectedIndexChanged, which loads nothing for index 0.
                 cboStazione.SelectedIndex = 0;
             }
             catch (Exception ex)
@@ -266,6 +273,10 @@ namespace NCCQuiz.FormApp
             {
                 MessageBox.Show(ex.Message, "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
+            }
+            finally
+            {
+                objStazioni.Dispose();
             }
         }
         #endregion

@@ -65,6 +65,17 @@ namespace NCCQuiz.Tests
             Ui.Campo<ComboBox>(form, combo).SelectedIndex = indice;
         }
 
+        // a filter typed and cleared again shows all the rows again
+        private static void FiltraESvuota(Form form, string griglia, string testo)
+        {
+            DataGridView g = Ui.Campo<DataGridView>(form, griglia);
+            int righe = g.Rows.Count;
+            Scrivi(form, "txtFilter", testo);
+            Assert.Equal(1, g.Rows.Count);
+            Scrivi(form, "txtFilter", "");
+            Assert.Equal(righe, g.Rows.Count);
+        }
+
         [Fact]
         public void AnagraficaVie()
         {
@@ -101,6 +112,9 @@ namespace NCCQuiz.Tests
                 Clicca(f, "dgvPercorsi", 1, "DUOMO - GARIBALDI", "dgvPercorsi_RowEnter");
                 Ui.Invoca(f, "btnElimina_Click");
                 Assert.Equal(0, Righe("PERCORSI"));
+                Scrivi(f, "txtNome", "DUOMO - CADORNA");
+                Ui.Invoca(f, "btnSalva_Click");
+                Assert.Equal("DUOMO - CADORNA", Db.Valore("SELECT Percorso FROM PERCORSI"));
             }
         }
 
@@ -112,6 +126,7 @@ namespace NCCQuiz.Tests
             using (var f = Ui.Apri(new frmImpostaPercorsi()))
             {
                 Seleziona(f, "cboPercorsi", 1);
+                FiltraESvuota(f, "grdVieDisponibili", "dante");
                 Assert.Empty(Premi(f, "grdVieDisponibili", 2, "VIA DANTE", "btnAdd_Click"));
                 Premi(f, "grdVieDisponibili", 2, "CORSO MAGENTA", "btnAdd_Click");
                 Assert.Equal("VIA DANTE,CORSO MAGENTA", Db.Valore("SELECT group_concat(Nome) FROM (SELECT Nome FROM PERCORSI_DETT JOIN VIEMILANO USING (IDVia) ORDER BY Ordine)"));
@@ -134,6 +149,9 @@ namespace NCCQuiz.Tests
                 Clicca(f, "dgvPiazze", 1, "PIAZZA DUOMO", "dgvPiazze_CellClick");
                 Ui.Invoca(f, "btnElimina_Click");
                 Assert.Equal(0, Righe("PIAZZE"));
+                Scrivi(f, "txtNome", "PIAZZA SAN BABILA", "txtLatitude", "45.466", "txtLongitude", "9.198");
+                Ui.Invoca(f, "btnSalva_Click");
+                Assert.Equal("PIAZZA SAN BABILA", Db.Valore("SELECT Nome FROM PIAZZE"));
             }
         }
 
@@ -145,11 +163,15 @@ namespace NCCQuiz.Tests
             using (var f = Ui.Apri(new frmImpostaConfluenzePiazza()))
             {
                 Seleziona(f, "cboPiazze", 1);
+                FiltraESvuota(f, "grdVieDisponibili", "dante");
                 Assert.Empty(Premi(f, "grdVieDisponibili", 2, "VIA DANTE", "btnAdd_Click"));
                 Assert.Equal(IdVia("VIA DANTE"), Db.Conta("SELECT IDVia FROM PIAZZE_CONFLUENZE"));
 
                 Premi(f, "grdVieImpostate", 2, "VIA DANTE", "btnRemove_Click");
                 Assert.Equal(0, Righe("PIAZZE_CONFLUENZE"));
+                // back on "Seleziona" no street of the square is left to add or remove
+                Seleziona(f, "cboPiazze", 0);
+                Assert.Equal(0, Ui.Campo<DataGridView>(f, "grdVieDisponibili").Rows.Count);
             }
         }
 
@@ -197,9 +219,10 @@ namespace NCCQuiz.Tests
         public void ImpostaStazioniTogliLaVia()
         {
             Db.Esegui("INSERT INTO STAZIONI VALUES (1, 'STAZIONE CENTRALE', 0)");
-            Via("VIA VITTOR PISANI");
+            Via("VIA VITTOR PISANI"); Via("VIA DANTE");
             using (var f = Ui.Apri(new frmImpostaStazioni()))
             {
+                FiltraESvuota(f, "grdVieDisponibili", "pisani");
                 Seleziona(f, "cboStazione", 1);
                 Premi(f, "grdVieDisponibili", 2, "VIA VITTOR PISANI", "btnAdd_Click");
                 Assert.Equal(IdVia("VIA VITTOR PISANI"), Db.Conta("SELECT IDVia FROM STAZIONI"));
@@ -233,9 +256,10 @@ namespace NCCQuiz.Tests
         {
             Db.Esegui("INSERT INTO STATALI VALUES (1, 'SS 33 DEL SEMPIONE', 0)");
             Db.Esegui("INSERT INTO COMUNILOMBARDI VALUES ('015146', 'MILANO', 'MI', 1352000, 181.67), ('015182', 'RHO', 'MI', 50000, 22.3)");
-            Via("CORSO SEMPIONE");
+            Via("CORSO SEMPIONE"); Via("VIA DANTE");
             using (var f = Ui.Apri(new frmImpostaStatali()))
             {
+                FiltraESvuota(f, "grdVieDisponibili", "sempione");
                 Seleziona(f, "cboStatali", 1);
                 Premi(f, "grdVieDisponibili", 2, "CORSO SEMPIONE", "btnAddVia_Click");
                 Assert.Equal(IdVia("CORSO SEMPIONE"), Db.Conta("SELECT IDViaOrigine FROM STATALI"));
@@ -263,9 +287,8 @@ namespace NCCQuiz.Tests
             {
                 Seleziona(f, "cboStrada", 1);
                 Assert.Equal(2, Ui.Campo<DataGridView>(f, "dgvPoints").Rows.Count);
-                // offline a click is refused; a double click (the editor) records the point too
-                Clicca(f, "dgvPoints", 4, "AGRATE BRIANZA", "dgvPoints_CellDoubleClick");
-                Assert.Contains("Punto di interesse eliminato correttamente", Ui.Invoca(f, "btnElimina_Click"));
+                // the row selected (offline a click records nothing) is the one deleted
+                Assert.Contains("Punto di interesse eliminato correttamente", Premi(f, "dgvPoints", 4, "AGRATE BRIANZA", "btnElimina_Click"));
                 Assert.Equal("GHISOLFA", Db.Valore("SELECT group_concat(Luogo) FROM STRADE_POINTS"));
             }
         }
