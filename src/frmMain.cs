@@ -675,7 +675,8 @@ namespace NCCQuiz
                     return;
 
                 try { 
-                File.Copy(path, saveFileDialog.FileName);
+                // The dialog has already asked whether to overwrite an existing file.
+                File.Copy(path, saveFileDialog.FileName, true);
                 }
                 catch (Exception ex)
                 {

@@ -66,13 +66,10 @@ namespace NCCQuiz.FormApp
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
-            if (txtFilter.Text.Length < 1)
-                return;
-
             try
             {
                 // This uses the same upper-case match as the register window: names must be stored
-                // in capitals to be found.
+                // in capitals to be found. An empty filter matches every name.
                 var myList =
                       from vie in listaVieDisponibili
                       where vie.Nome.Contains(txtFilter.Text.ToUpper())
@@ -86,6 +83,13 @@ namespace NCCQuiz.FormApp
                 }
 
                 dgvVie.DataSource = viaFiltrate;
+                // The new list rebuilds the bound columns, so they are set again, by name since the
+                // button column then comes first.
+                dgvVie.Columns["IDVia"].Visible = false;
+                dgvVie.Columns["Cap"].Width = 100;
+                dgvVie.Columns["Nome"].Width = 400;
+                dgvVie.Columns["Latitude"].Visible = false;
+                dgvVie.Columns["Longitude"].Visible = false;
             }
             catch (Exception ex)
             {

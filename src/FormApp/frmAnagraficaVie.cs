@@ -80,8 +80,9 @@ namespace NCCQuiz.FormApp
 
                 int updt = 0;
 
-                // A non-null itemVia means a row was clicked and not cleared by Nuovo, so Salva
-                // updates that entry. Null means a new entry with IDVia 0 is inserted.
+                // A non-null itemVia means a row was clicked and not cleared by Nuovo or a
+                // deletion, so Salva updates that entry. Null means a new entry with IDVia 0 is
+                // inserted.
                 if (itemVia != null)
                 {
                     itemVia.Cap = txtCap.Text;
@@ -126,13 +127,16 @@ namespace NCCQuiz.FormApp
             }
             finally
             {
-                objVie.Dispose();
+                // Null when a check failed before any save or deletion.
+                if (objVie != null)
+                    objVie.Dispose();
             }
         }
 
         private void CaricaVie()
         {
-            objVie = new BLL.Vie();
+            // Its own instance: Salva and Elimina reload through here and dispose theirs.
+            BLL.Vie objVie = new BLL.Vie();
 
             try
             {
@@ -161,15 +165,12 @@ namespace NCCQuiz.FormApp
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
-            if (txtFilter.Text.Length < 1)
-                return;    
-            
             try
             {
                 // The filter is upper-cased and Contains is case-sensitive, so only names stored
                 // in capitals match: "roma" becomes "ROMA" and finds "VIA ROMA" but not "Via
                 // Roma". The search always runs over the full loaded list, not the previous
-                // result.
+                // result, and an empty filter matches every name.
                 var myList =
                       from vie in listaVieDisponibili
                       where vie.Nome.Contains(txtFilter.Text.ToUpper())
@@ -183,6 +184,10 @@ namespace NCCQuiz.FormApp
                 }
 
                 dgvVie.DataSource = viaFiltrate;
+                // The new list rebuilds the columns, so they are set again.
+                dgvVie.Columns[0].Visible = false;
+                dgvVie.Columns[1].Width = 100;
+                dgvVie.Columns[2].Width = 300;
             }
             catch (Exception ex)
             {
@@ -244,7 +249,7 @@ namespace NCCQuiz.FormApp
                     return;
 
                 // itemVia is set only by a grid click, so a row must have been clicked since the
-                // last Nuovo.
+                // last Nuovo or deletion.
                 if (itemVia == null)
                     return;
 
@@ -252,6 +257,8 @@ namespace NCCQuiz.FormApp
 
                 if (delt > 0)
                 {
+                    // The deleted entry is no longer edited: the next Salva inserts.
+                    itemVia = null;
                     CaricaVie();
                     MessageBox.Show("Cancellazione effettuata con successo!", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }

@@ -183,9 +183,10 @@ namespace NCCQuiz.FormApp
                     if (item.IDVia > 0)
                     {
                         newItem = new Vie();
-                        // Last throws if no street carries this IDVia. The catch then shows the
-                        // message and no map opens.
-                        newItem = lstVie.Where(v => v.IDVia == item.IDVia).Last();
+                        // An entity whose street is not in the list is left off the map too.
+                        newItem = lstVie.Where(v => v.IDVia == item.IDVia).LastOrDefault();
+                        if (newItem == null)
+                            continue;
                         // The marker name becomes the entity description.
                         newItem.Nome = item.Descrizione;
                         values.Add(newItem);

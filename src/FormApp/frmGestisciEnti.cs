@@ -135,10 +135,11 @@ namespace NCCQuiz.FormApp
                     if (c > 0)
                     {
                         // On success the detail box returns to the new-entry state, with the
-                        // placeholder type selected.
+                        // placeholder type selected, and the next save inserts.
                         this.txtID.Text = "0";
                         this.txtDescrizione.Text = "";
                         this.cboTipoEnte.SelectedIndex = 0;
+                        itemEnte = null;
                         this.CaricaEnti();
                         MessageBox.Show("Ente eliminato correttamente", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     }
@@ -168,8 +169,9 @@ namespace NCCQuiz.FormApp
                 if (e.ColumnIndex > 0 && e.ColumnIndex < 3)
                 {
                     // DataBoundItem is an Enti because the grid is bound to the list from
-                    // getEntiAll.
-                    itemEnte = (Entity.Enti)dgvEnti.SelectedRows[0].DataBoundItem;
+                    // getEntiAll. The entered row is read through e.RowIndex: the selection may
+                    // not have moved to it yet.
+                    itemEnte = (Entity.Enti)dgvEnti.Rows[e.RowIndex].DataBoundItem;
                     if (itemEnte != null)
                     {
                         this.txtID.Text = itemEnte.EnteID.ToString();
@@ -225,7 +227,8 @@ namespace NCCQuiz.FormApp
 
         private void CaricaEnti()
         {
-            objEnti = new NCCQuiz.BLL.Enti();
+            // Its own instance: Salva and Elimina reload through here and dispose theirs.
+            NCCQuiz.BLL.Enti objEnti = new NCCQuiz.BLL.Enti();
 
             try
             {

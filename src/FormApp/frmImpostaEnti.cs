@@ -353,9 +353,7 @@ namespace NCCQuiz.FormApp
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
-            // An empty filter returns early, so the grid keeps whatever list it last showed.
-            if (txtFilter.Text.Length < 1) { return; }
-
+            // An empty filter matches every name, so clearing it lists all streets again.
             try
             {
                 // Only the typed text is upper-cased, and Contains is case-sensitive. For example,
@@ -369,8 +367,14 @@ namespace NCCQuiz.FormApp
                     listFilter.Add(v);
                 }
                 // Binding a new list shows only the matches. listaVieDisponibili itself stays
-                // complete for the next keystroke.
+                // complete for the next keystroke. The new list rebuilds the columns, so they are
+                // set again.
                 dgvVieDisponibili.DataSource = listFilter;
+                dgvVieDisponibili.Columns[0].Visible = false;
+                dgvVieDisponibili.Columns[1].Visible = false;
+                dgvVieDisponibili.Columns[2].Width = 390;
+                dgvVieDisponibili.Columns[3].Visible = false;
+                dgvVieDisponibili.Columns[4].Visible = false;
             }
             catch (Exception ex)
             {
@@ -403,11 +407,11 @@ namespace NCCQuiz.FormApp
                     //VERIFICA SE CI SONO RECORD DA VISUALIZZARE
                     if (dgvEnti.Rows.Count < 1) { return; }
 
-                    //IDENFICATIVO ENTE
-                    int EnteID = int.Parse(dgvEnti.Rows[dgvEnti.SelectedRows[0].Index].Cells[0].Value.ToString());
+                    //IDENFICATIVO ENTE, read from the entered row: the selection may not have
+                    //moved to it yet.
+                    int EnteID = int.Parse(dgvEnti.Rows[e.RowIndex].Cells[0].Value.ToString());
                     CaricaVieImpostate(EnteID);
-                    // Clearing the filter fires TextChanged, which returns at once because the
-                    // text is empty.
+                    // Clearing a typed filter fires TextChanged, which lists all streets again.
                     txtFilter.Text = "";
                     txtFilter.Focus();
                 }
@@ -421,8 +425,8 @@ namespace NCCQuiz.FormApp
         private void dgvVieDisponibili_KeyDown(object sender, KeyEventArgs e)
         {
             // Pressing Enter in the available-streets grid links the street just as the Add button
-            // does.
-            if (e.KeyCode == System.Windows.Forms.Keys.Return)
+            // does, and only while that button is enabled.
+            if (e.KeyCode == System.Windows.Forms.Keys.Return && btnAdd.Enabled)
             {
                 Add();
             }

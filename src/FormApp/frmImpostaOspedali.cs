@@ -43,7 +43,8 @@ namespace NCCQuiz.FormApp
 
         private void CaricaOspedali()
         {
-            objOspedali = new BLL.Ospedali();
+            // Its own instance: Salva and Elimina reload through here and dispose theirs.
+            BLL.Ospedali objOspedali = new BLL.Ospedali();
             try
             {
                 listaOspedali = new List<Entity.Ospedali>();
@@ -68,14 +69,11 @@ namespace NCCQuiz.FormApp
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
-            // An empty filter returns without touching the grid.
-            if (txtFilter.Text.Length < 1)
-                return;
-
             try
             {
                 // The filter text is upper-cased, but Contains is case-sensitive, so a name
-                // matches only where it is stored in upper case.
+                // matches only where it is stored in upper case. An empty filter matches every
+                // name.
                 var tmpLista = listaOspedali.Where(n => n.Descrizione.Contains(txtFilter.Text.ToUpper()));
                 List<Entity.Ospedali> datasource = new List<Entity.Ospedali>();
                 foreach (var tmpItem in tmpLista)
@@ -84,6 +82,13 @@ namespace NCCQuiz.FormApp
                 }
 
                 dgvOspedali.DataSource = datasource;
+                // The new list rebuilds the columns, so they are set again.
+                dgvOspedali.Columns[0].Visible = false;
+                dgvOspedali.Columns[1].Width = 540;
+                dgvOspedali.Columns[2].Visible = false;
+                dgvOspedali.Columns[3].Visible = false;
+                dgvOspedali.Columns[4].Width = 100;
+                dgvOspedali.Columns[5].Width = 100;
             }
             catch (Exception ex)
             {
@@ -241,7 +246,9 @@ namespace NCCQuiz.FormApp
             }
             finally
             {
-                objVie.Dispose();
+                // Null when a check failed before any save or deletion.
+                if (objOspedali != null)
+                    objOspedali.Dispose();
             }
 
         }
@@ -256,13 +263,15 @@ namespace NCCQuiz.FormApp
                 if (dgvOspedali.SelectedRows.Count < 1)
                     return;
 
-                // Only an entry picked by a row click can be deleted. Nuovo clears it.
+                // Only an entry picked by a row click can be deleted. Nuovo and a deletion clear it.
                 if (itemOspedali == null)
                     return;
 
                 int result = objOspedali.Delete(itemOspedali);
                 if (result > 0)
                 {
+                    // The deleted entry is no longer edited: the next Salva inserts.
+                    itemOspedali = null;
                     CaricaOspedali();
                     MessageBox.Show("Cancellazione effettuata con successo!", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
@@ -277,7 +286,7 @@ namespace NCCQuiz.FormApp
             }
             finally
             {
-                objVie.Dispose();
+                objOspedali.Dispose();
             }
         }
 

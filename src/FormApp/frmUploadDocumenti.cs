@@ -79,6 +79,7 @@ namespace NCCQuiz.FormApp
                         itemDocumento.Nome = txtNomeDocumento.Text;
                         itemDocumento.NomeFile = txtNomeFile.Text;
                         intRtn = objDocumenti.UpdateDocumento(itemDocumento);
+                        GetDocumenti();
                     }else{
                         MessageBox.Show("Impossibile associare il documento da aggiornare.", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return;
@@ -120,7 +121,7 @@ namespace NCCQuiz.FormApp
 
         /// <summary>
         /// Deletes the selected row's record first and removes its stored file only when the record
-        /// delete reports more than zero rows.
+        /// delete reports more than zero rows; the list is then reloaded, file or no file.
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
@@ -152,9 +153,9 @@ namespace NCCQuiz.FormApp
                             if (File.Exists(strPath + strFile) == true)
                             {
                                 File.Delete(strPath + strFile);
-                                
-                                GetDocumenti();
                             }
+
+                            GetDocumenti();
                         }
                     }
                 }
@@ -177,6 +178,8 @@ namespace NCCQuiz.FormApp
                 OpenFileDialog objSearchFile = new OpenFileDialog();
                 objSearchFile.Multiselect = false;
                 objSearchFile.Filter = "allfiles|*.pdf";
+                // The working directory stays the program's, where Configurazione.ini is read.
+                objSearchFile.RestoreDirectory = true;
                 objSearchFile.ShowDialog();
                 int i = 0;
 
@@ -242,7 +245,8 @@ namespace NCCQuiz.FormApp
 
         private void GetDocumenti()
         {
-            objDocumenti = new BLL.Documenti();
+            // Its own instance: Salva and Elimina reload through here and dispose theirs.
+            BLL.Documenti objDocumenti = new BLL.Documenti();
 
             try
             {

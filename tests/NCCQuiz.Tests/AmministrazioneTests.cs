@@ -65,6 +65,13 @@ namespace NCCQuiz.Tests
             Ui.Campo<ComboBox>(form, combo).SelectedIndex = indice;
         }
 
+        // types a filter, clears it again and counts the grid's rows
+        private static int Filtra(Form form, string griglia, string testo)
+        {
+            Scrivi(form, "txtFilter", testo, "txtFilter", "");
+            return Ui.Campo<DataGridView>(form, griglia).Rows.Count;
+        }
+
         [Fact]
         public void AnagraficaVie()
         {
@@ -73,6 +80,7 @@ namespace NCCQuiz.Tests
                 Scrivi(f, "txtCap", "20121", "txtNome", "VIA DANTE", "txtLatitude", "45.466", "txtLongitude", "9.186");
                 Assert.Contains("Aggiornamento effettuato con successo!", Ui.Invoca(f, "btnSalva_Click"));
                 Assert.Equal("20121|45.466|9.186", Db.Valore("SELECT Cap || '|' || Latitude || '|' || Longitude FROM VIEMILANO WHERE Nome = 'VIA DANTE'"));
+                Assert.Equal(1, Filtra(f, "dgvVie", "roma"));
 
                 Clicca(f, "dgvVie", 2, "VIA DANTE", "dgvVie_CellClick");
                 Scrivi(f, "txtNome", "VIA D'ANNUNZIO");
@@ -173,6 +181,10 @@ namespace NCCQuiz.Tests
                 Clicca(f, "dgvEnti", 2, "TEATRO ALLA SCALA", "dgvEnti_RowEnter");
                 Ui.Invoca(f, "btnElimina_Click");
                 Assert.Equal(0, Righe("ENTI"));
+                // after a deletion Salva inserts
+                Scrivi(f, "txtDescrizione", "PICCOLO TEATRO");
+                Ui.Invoca(f, "btnSalva_Click");
+                Assert.Equal("PICCOLO TEATRO", Db.Valore("SELECT Descrizione FROM ENTI"));
             }
         }
 
@@ -180,12 +192,17 @@ namespace NCCQuiz.Tests
         public void ImpostaEnti()
         {
             Db.Esegui("INSERT INTO TIPO_ENTE VALUES (1, 'TEATRI'); INSERT INTO ENTI VALUES (1, 1, 'TEATRO ALLA SCALA', 0)");
-            Via("VIA FILODRAMMATICI");
+            Via("VIA FILODRAMMATICI"); Via("VIA DANTE");
             using (var f = Ui.Apri(new frmImpostaEnti()))
             {
+                Assert.Equal(2, Filtra(f, "dgvVieDisponibili", "dante"));
                 Seleziona(f, "cboTipoEnte", 1);
                 Clicca(f, "dgvEnti", 2, "TEATRO ALLA SCALA", "dgvEnti_RowEnter");
                 Premi(f, "dgvVieDisponibili", 2, "VIA FILODRAMMATICI", "btnAdd_Click");
+                Assert.Equal(IdVia("VIA FILODRAMMATICI"), Db.Conta("SELECT IDVia FROM ENTI"));
+                // one street a body: Enter in the grid links no second one
+                Scegli(f, "dgvVieDisponibili", 2, "VIA DANTE");
+                Ui.Invoca(f, "dgvVieDisponibili_KeyDown", null, new KeyEventArgs(Keys.Return));
                 Assert.Equal(IdVia("VIA FILODRAMMATICI"), Db.Conta("SELECT IDVia FROM ENTI"));
 
                 Premi(f, "dgvVieImpostate", 2, "VIA FILODRAMMATICI", "btnRemove_Click");
@@ -221,6 +238,7 @@ namespace NCCQuiz.Tests
                 Scrivi(f, "txtIDViaOS", IdVia("VIA FRANCESCO SFORZA").ToString(), "txtIDViaPS", IdVia("VIA PACE").ToString(), "txtLatitude", "45.459", "txtLongitude", "9.194");
                 Ui.Invoca(f, "btnSalva_Click");
                 Assert.Equal(IdVia("VIA PACE"), Db.Conta("SELECT IDViaPS FROM STRUTTURE_OSPEDALIERE WHERE Descrizione = 'CA'' GRANDA'"));
+                Assert.Equal(1, Filtra(f, "dgvOspedali", "niguarda"));
 
                 Clicca(f, "dgvOspedali", 1, "CA' GRANDA", "dgvOspedali_CellClick");
                 Ui.Invoca(f, "btnElimina_Click");

@@ -94,6 +94,19 @@ namespace NCCQuiz.Tests
         }
 
         [Fact]
+        public void EsportaDBSovrascriveIlFileScelto()
+        {
+            string copia = Path.Combine(Path.GetDirectoryName(ini), "NCCDBMI.mdb");
+            File.WriteAllText(copia, "vecchio");
+            System.Collections.Generic.List<string> messaggi;
+            frmMain main = Avvia(out messaggi);
+
+            Assert.Contains("Esportazione effettuata correttamente!", DocumentiTests.ScegliFile(main, "mnuEsportaDB_Click", copia));
+            Assert.Equal(File.ReadAllBytes(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DB", "NCCDBMI.mdb")), File.ReadAllBytes(copia));
+            main.Dispose();
+        }
+
+        [Fact]
         public void UnCodiceInventatoSalvatoLasciaLaProva()
         {
             System.Collections.Generic.List<string> messaggi;

@@ -89,7 +89,7 @@ namespace NCCQuiz.Tests
             Directory.CreateDirectory(cartellaDocumenti);
             frmUploadDocumenti upload = Ui.Apri(new frmUploadDocumenti());
 
-            Assert.Equal(new[] { "1 File(s) copied" }, ScegliFile(upload, origine));
+            Assert.Equal(new[] { "1 File(s) copied" }, ScegliFile(upload, "btnUpload_Click", origine));
 
             Assert.Equal("%PDF-1.4 caricato", File.ReadAllText(Path.Combine(cartellaDocumenti, nomeFile)));
             Assert.Equal(nomeFile, Ui.Campo<TextBox>(upload, "txtNomeFile").Text);
@@ -102,9 +102,10 @@ namespace NCCQuiz.Tests
         }
 
         /// <summary>
-        /// Runs btnUpload, typing the file's path into Mono's file dialog and pressing its Open button.
+        /// Runs the handler, typing the file's path into Mono's file dialog and pressing its Open
+        /// (or Save) button.
         /// </summary>
-        private static List<string> ScegliFile(frmUploadDocumenti upload, string file)
+        internal static List<string> ScegliFile(Form form, string metodo, string file)
         {
             BindingFlags privato = BindingFlags.NonPublic | BindingFlags.Instance;
             Timer timer = new Timer();
@@ -122,7 +123,7 @@ namespace NCCQuiz.Tests
             timer.Start();
             try
             {
-                return Ui.Invoca(upload, "btnUpload_Click");
+                return Ui.Invoca(form, metodo);
             }
             finally
             {

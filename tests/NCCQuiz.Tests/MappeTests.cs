@@ -135,6 +135,9 @@ namespace NCCQuiz.Tests
             Assert.Empty(Ui.Invoca(form, "dgvVie_CellClick", null, new DataGridViewCellEventArgs(dgvVie.Columns["btn"].Index, 0)));
             mappa = Application.OpenForms.OfType<frmBrowser>().Single();
             Assert.Equal("https://www.google.com/maps/search/?api=1&query=45.4664,9.1839", Ui.Campo<TextBox>(mappa, "txtIndirizzo").Text);
+
+            Ui.Campo<TextBox>(form, "txtFilter").Text = "";
+            Assert.Equal(2, dgvVie.Rows.Count);
         }
     }
 }
