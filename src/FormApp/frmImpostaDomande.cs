@@ -139,9 +139,10 @@ namespace NCCQuiz.FormApp
 
             if (e.ColumnIndex > 0 && e.ColumnIndex < 4)
             {
-                // itemDomanda stays as the current question. Deleting a question, adding an answer
-                // and refreshing answers all use it instead of rereading the selection.
-                itemDomanda = (Entity.Domande)dgvDomande.SelectedRows[0].DataBoundItem;
+                // itemDomanda stays as the question whose answers are listed. Adding an answer and
+                // refreshing answers use it instead of rereading the selection. The entered row is
+                // e.RowIndex: on Windows RowEnter comes before the selection moves.
+                itemDomanda = (Entity.Domande)dgvDomande.Rows[e.RowIndex].DataBoundItem;
 
                 this.getRisposte(itemDomanda.IDDomanda);
             }
@@ -197,25 +198,27 @@ namespace NCCQuiz.FormApp
             if (result == DialogResult.No)
                 return;
 
-            objDomande = new Domande();
+            Domande objElimina = new Domande();
 
             try
             {
+                // The question deleted is the highlighted row that the prompt refers to, however
+                // it was highlighted.
+                itemDomanda = (Entity.Domande)dgvDomande.SelectedRows[0].DataBoundItem;
 
                 if (itemDomanda != null)
                 {
 
-                    // This deletes itemDomanda, the question last entered through columns 1 to 3,
-                    // not necessarily the highlighted row.
-                    int retval = objDomande.DeleteDomanda(itemDomanda);
+                    int retval = objElimina.DeleteDomanda(itemDomanda);
 
                     // Only a positive affected-row count refreshes the grids and confirms. Zero
                     // leaves the screen as it was, with no message.
                     if (retval > 0)
                     {
                         // This clears the answers first so they are not left showing for a
-                        // question that no longer exists.
+                        // question that no longer exists, and no new answer goes to it.
                         dgvRisposte.DataSource = null; 
+                        itemDomanda = null;
                         //RIPOPOLIAMO LA GRIGLIA DOMANDE
                         this.getDomande(dgvDomande);
 
@@ -233,7 +236,7 @@ namespace NCCQuiz.FormApp
 
             finally
             {
-                objDomande.Dispose();
+                objElimina.Dispose();
             }
 
         }
@@ -284,7 +287,7 @@ namespace NCCQuiz.FormApp
                 return;
 
 
-            objRisposte = new Risposte();
+            Risposte objElimina = new Risposte();
 
             try
             {
@@ -292,7 +295,7 @@ namespace NCCQuiz.FormApp
                 if (itemRisposta != null)
                 {
 
-                    int retval = objRisposte.DeleteRisposta(itemRisposta);
+                    int retval = objElimina.DeleteRisposta(itemRisposta);
 
                     if (retval > 0)
                     {
@@ -321,7 +324,7 @@ namespace NCCQuiz.FormApp
 
             finally
             {
-                objRisposte.Dispose();
+                objElimina.Dispose();
             }
 
         }

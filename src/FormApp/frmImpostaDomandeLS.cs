@@ -79,7 +79,9 @@ namespace NCCQuiz.FormApp
 
         private void getDomande(DataGridView dgvDomande, int IDLingua)
         {
-            if (this.cboLingua.SelectedIndex < 1) return; //Controllo se la combo è valida
+            // With the placeholder the grid is emptied, so no question of the language left stays
+            // on screen to be edited under language 0.
+            if (this.cboLingua.SelectedIndex < 1) { this.dgvDomande.DataSource = null; return; } //Controllo se la combo è valida
 
             objDomande = new NCCQuiz.BLL.DomandeLS();
             listaDomande = new List<NCCQuiz.Entity.DomandeLS>();
@@ -145,11 +147,12 @@ namespace NCCQuiz.FormApp
             if (dgvDomande.Rows.Count < 1) return; //Controllo se ci sono righe
 
             // Entering a row through column 0 does not reload the answers. itemDomanda set here is
-            // the question that the answer buttons and the answer window work on.
+            // the question that the answer buttons and the answer window work on. The entered row
+            // is e.RowIndex: on Windows RowEnter comes before the selection moves.
             if (e.ColumnIndex > 0 && e.ColumnIndex < 5)
             {
                 //Ottengo l'oggetto selezionato
-                itemDomanda = (NCCQuiz.Entity.DomandeLS)dgvDomande.SelectedRows[0].DataBoundItem;
+                itemDomanda = (NCCQuiz.Entity.DomandeLS)dgvDomande.Rows[e.RowIndex].DataBoundItem;
                 getRisposte(itemDomanda.IDDomanda, itemLingua.IDLingua);
             }
         }
@@ -165,9 +168,10 @@ namespace NCCQuiz.FormApp
                 //Carico le domande
                 getDomande(dgvDomande, itemLingua.IDLingua);
 
-                // The answer grid is cleared because its rows belong to a question from the
+                // The answer grid and the chosen question are cleared because they belong to the
                 // previous language.
                 dgvRisposte.DataSource = null;//Svuoto la griglia delle risposte
+                itemDomanda = null;
                 dgvDomande.Focus();
             }
             catch (Exception errore)
@@ -249,19 +253,23 @@ namespace NCCQuiz.FormApp
             DialogResult rispostaUtente = MessageBox.Show("Vuoi eliminare la domanda selezionata ?", "NCC Quiz", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (rispostaUtente == System.Windows.Forms.DialogResult.No) { return; }
 
-            objDomande = new NCCQuiz.BLL.DomandeLS();
+            NCCQuiz.BLL.DomandeLS objElimina = new NCCQuiz.BLL.DomandeLS();
             try
             {
+                // The question deleted is the highlighted row that the prompt refers to.
+                itemDomanda = (NCCQuiz.Entity.DomandeLS)dgvDomande.SelectedRows[0].DataBoundItem;
                 if (itemDomanda != null)
                 {
-                    int rowAggiorna = objDomande.DeleteDomanda(itemDomanda);
+                    int rowAggiorna = objElimina.DeleteDomanda(itemDomanda);
                     // The list is reloaded and the message shown only when at least one row was
                     // deleted. A result of zero ends the method silently.
                     if (rowAggiorna > 0)
                     {
                         // The answer grid is emptied first so that answers of the deleted question
-                        // are not left on screen after the question list reloads.
+                        // are not left on screen after the question list reloads, and no new
+                        // answer goes to it.
                         dgvRisposte.DataSource = null;
+                        itemDomanda = null;
                         getDomande(dgvDomande, itemLingua.IDLingua);
                         MessageBox.Show("Domanda eliminata correttamente", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Information);
                     } //Fine if(rowAggiorna>0)
@@ -273,7 +281,7 @@ namespace NCCQuiz.FormApp
             }
             finally
             {
-                objDomande.Dispose();
+                objElimina.Dispose();
             }
         }//Fine btnEliminaDomanda_Click
 
@@ -286,7 +294,8 @@ namespace NCCQuiz.FormApp
             frmRispostaLS formRisposte = new frmRispostaLS();
             formRisposte.MdiParent = this.MdiParent;
             // Requires at least one question row. The answer is tied to itemDomanda, the question
-            // entered last in the question grid.
+            // entered last in the question grid of this language, or none after a change of
+            // language or a deletion.
             formRisposte.IDLingua = itemLingua.IDLingua;
             formRisposte.Domanda = itemDomanda;
             formRisposte.Risposte = null;
@@ -315,12 +324,12 @@ namespace NCCQuiz.FormApp
             DialogResult rispostaUtente = MessageBox.Show("Vuoi eliminare la risposta selezionata ?", "NCC Quiz", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (rispostaUtente == System.Windows.Forms.DialogResult.No) { return; }
 
-            objRisposte = new NCCQuiz.BLL.RisposteLS();
+            NCCQuiz.BLL.RisposteLS objElimina = new NCCQuiz.BLL.RisposteLS();
             try
             {
                 if (itemRisposta != null)
                 {
-                    int rowAggiorna = objRisposte.DeleteRisposta(itemRisposta);
+                    int rowAggiorna = objElimina.DeleteRisposta(itemRisposta);
                     if (rowAggiorna > 0)
                     {
                         // The answers are reloaded for the same question, so the grid reflects the
@@ -340,7 +349,7 @@ namespace NCCQuiz.FormApp
             }
             finally
             {
-                objRisposte.Dispose();
+                objElimina.Dispose();
             }
         }//Fine btnEliminaRisposta_Click 
 

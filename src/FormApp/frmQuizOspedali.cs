@@ -80,9 +80,12 @@ namespace NCCQuiz.FormApp
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
-            // An empty filter returns early and leaves the grid as it is.
+            // An empty filter gives back the full street list. The grid is unbound first, or it
+            // keeps showing the filtered rows.
             if (txtFilter.Text.Length < 1)
             {
+                grdVieDisponibili.DataSource = null;
+                grdVieDisponibili.DataSource = listaVieDisponibili;
                 return;
             }
 
@@ -180,8 +183,8 @@ namespace NCCQuiz.FormApp
                     int IDStruttura = int.Parse((cboOspedali.SelectedItem as Entity.Ospedali).IDStruttura.ToString());
                     int IDVia = int.Parse(grdVieDisponibili.Rows[grdVieDisponibili.SelectedRows[0].Index].Cells[0].Value.ToString());
                     string nomeVia = grdVieDisponibili.Rows[grdVieDisponibili.SelectedRows[0].Index].Cells[2].Value.ToString();
-                    string longitudine = grdVieDisponibili.Rows[grdVieDisponibili.SelectedRows[0].Index].Cells[3].Value.ToString();
-                    string latitudine = grdVieDisponibili.Rows[grdVieDisponibili.SelectedRows[0].Index].Cells[4].Value.ToString();
+                    string longitudine = grdVieDisponibili.Rows[grdVieDisponibili.SelectedRows[0].Index].Cells[4].Value.ToString();
+                    string latitudine = grdVieDisponibili.Rows[grdVieDisponibili.SelectedRows[0].Index].Cells[3].Value.ToString();
                     itemRispostaOS = new Entity.Vie();
                     itemRispostaOS.IDVia = IDVia;
                     itemRispostaOS.Nome = nomeVia;

@@ -225,9 +225,14 @@ namespace NCCQuiz.FormApp
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
-            // Empty text leaves the grid as it is. The full list is bound only by CaricaVie.
+            // Empty text, also the one Add leaves, gives back the full street list. The grid is
+            // unbound first, or it keeps showing the filtered rows.
             if (txtFilter.Text.Length < 1)
+            {
+                grdVieDisponibili.DataSource = null;
+                grdVieDisponibili.DataSource = listaVieDisponibili;
                 return;
+            }
 
             try
             {
@@ -265,16 +270,15 @@ namespace NCCQuiz.FormApp
 
             try
             {
-                // The start time written at route selection is parsed back with the current
-                // culture, which has to read the dd/MM/yyyy HH:mm text.
-                TimeSpan timeSpan = fine - DateTime.Parse(txtInizio.Text);
+                // The start time written at route selection is parsed back in its dd/MM/yyyy
+                // HH:mm format.
+                TimeSpan timeSpan = fine - DateTime.ParseExact(txtInizio.Text, "dd/MM/yyyy HH:mm", null);
 
-                // Minutes is only the minute part of the span (0–59), so 1 h 5 min shows as "5
-                // Minuti".
-                if (timeSpan.Minutes == 1)
-                    txtTempo.Text = timeSpan.Minutes.ToString() + " Minuto";
+                // TotalMinutes counts whole hours too, so 1 h 5 min shows as "65 Minuti".
+                if ((int)timeSpan.TotalMinutes == 1)
+                    txtTempo.Text = ((int)timeSpan.TotalMinutes).ToString() + " Minuto";
                 else
-                    txtTempo.Text = timeSpan.Minutes.ToString() + " Minuti";
+                    txtTempo.Text = ((int)timeSpan.TotalMinutes).ToString() + " Minuti";
 
 
                 List<PercorsiDettaglioVia> listaPercorsiDettaglio = new List<PercorsiDettaglioVia>();
@@ -388,7 +392,7 @@ namespace NCCQuiz.FormApp
 
             Setting browser = (from s in frmMain.listSetting
                 where s.IDSetting == 1
-                select s).Last();
+                select s).LastOrDefault();
 
 
             var formBrowser = new frmBrowseStreetView();
@@ -404,8 +408,8 @@ namespace NCCQuiz.FormApp
             if (cboPercorsi.SelectedIndex < 1)
                 return;
 
-            // Last() throws when no setting has IDSetting 1.
-            Setting browser = (from s in frmMain.listSetting where s.IDSetting == 1 select s).Last();
+            // With no setting of IDSetting 1 browser is null and no map opens.
+            Setting browser = (from s in frmMain.listSetting where s.IDSetting == 1 select s).LastOrDefault();
             var objDettaglio = new BLL.PercorsiDettaglio();
             try
             {

@@ -42,8 +42,9 @@ namespace NCCQuiz.FormApp
         {
 
             // Setting 1 picks the map form: 1 opens frmBrowser, 2 opens frmMaps, and any other
-            // value opens nothing. When several settings match, the last one wins.
-            Entity.Setting lastSettingMap = frmMain.listSetting.Where(s => s.IDSetting == 1).Last();  //Default Naviator
+            // value, or no setting 1, opens nothing. When several settings match, the last one
+            // wins.
+            Entity.Setting lastSettingMap = frmMain.listSetting.Where(s => s.IDSetting == 1).LastOrDefault();  //Default Naviator
 
             if (lastSettingMap != null)
             {
@@ -79,13 +80,11 @@ namespace NCCQuiz.FormApp
 
             try
             {
-                // txtInizio is written as "dd/MM/yyyy HH:mm" and parsed back with the current
-                // culture, so the two must agree or the catch below shows the parse error.
-                TimeSpan ts = dateStop - DateTime.Parse(txtInizio.Text);
-                // Minutes is only the minutes part of the span (0–59), not the total. The start
-                // holds no seconds, so a start of 10:15:40 shows as 10:15, and a stop at 10:17:10
-                // gives 2 min, shown as "2 Minuti".
-                if (ts.Minutes == 1) txtTempo.Text = ts.Minutes.ToString() + " Minuto"; else txtTempo.Text = ts.Minutes.ToString() + " Minuti";
+                // txtInizio is written as "dd/MM/yyyy HH:mm" and parsed back in that format.
+                TimeSpan ts = dateStop - DateTime.ParseExact(txtInizio.Text, "dd/MM/yyyy HH:mm", null);
+                // TotalMinutes counts whole hours too. The start holds no seconds, so a start of
+                // 10:15:40 shows as 10:15, and a stop at 10:17:10 gives 2 min, shown as "2 Minuti".
+                if ((int)ts.TotalMinutes == 1) txtTempo.Text = ((int)ts.TotalMinutes).ToString() + " Minuto"; else txtTempo.Text = ((int)ts.TotalMinutes).ToString() + " Minuti";
 
                 List<PiazzaDettaglioVia> listRisposteCorrette = new List<PiazzaDettaglioVia>();
                 int IDPiazza = int.Parse((cboPiazze.SelectedItem as Entity.Piazze).IDPiazza.ToString());
@@ -149,9 +148,9 @@ namespace NCCQuiz.FormApp
         }
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
-            // An empty filter leaves the grid as it is. Clearing the text after Add therefore
-            // keeps the last filtered rows.
-            if (txtFilter.Text.Length < 1) { } else {
+            // An empty filter, also the one Add leaves, gives back the full street list. The grid
+            // is unbound first, or it keeps showing the filtered rows.
+            if (txtFilter.Text.Length < 1) { grdVieDisponibili.DataSource = null; grdVieDisponibili.DataSource = listaVieDisponibili; } else {
 
                 try
                 {
@@ -359,7 +358,7 @@ namespace NCCQuiz.FormApp
                     grdVieImpostate.Columns[3].Visible = false;
                     grdVieImpostate.Columns[4].Visible = false;
 
-                    // Setting the text to empty fires TextChanged, which ignores empty text.
+                    // Setting the text to empty fires TextChanged, which shows all streets again.
                     txtFilter.Text = "";
                     txtFilter.Focus();
 
@@ -384,13 +383,14 @@ namespace NCCQuiz.FormApp
             if (cboPiazze.SelectedIndex < 1) { } else
             {
 
-                Entity.Setting lastSettingMap = frmMain.listSetting.Where(s => s.IDSetting == 1).Last();  //Default Naviator
+                Entity.Setting lastSettingMap = frmMain.listSetting.Where(s => s.IDSetting == 1).LastOrDefault();  //Default Naviator
                 BLL.PiazzeDettaglio objPiazzeDettaglio = new BLL.PiazzeDettaglio();
 
                 List<PiazzaDettaglioVia> listRisposteCorrette = new List<PiazzaDettaglioVia>();
                 int IDPiazza = int.Parse((cboPiazze.SelectedItem as Entity.Piazze).IDPiazza.ToString());
 
                 listRisposteCorrette = objPiazzeDettaglio.getPiazzeImpostate(IDPiazza);
+                objPiazzeDettaglio.Dispose();
 
 
                 Entity.Vie itemVia;
@@ -454,6 +454,7 @@ namespace NCCQuiz.FormApp
                 int IDPiazza = int.Parse((cboPiazze.SelectedItem as Entity.Piazze).IDPiazza.ToString());
 
                 listRisposteCorrette = objPiazzeDettaglio.getPiazzeImpostate(IDPiazza);
+                objPiazzeDettaglio.Dispose();
 
 
                 Entity.Vie itemVia;

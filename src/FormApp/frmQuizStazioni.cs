@@ -37,7 +37,10 @@ namespace NCCQuiz.FormApp
         {
             if (txtFilter.Text.Length < 1) 
             { 
-
+                // An emptied filter gives back the full street list. The grid is unbound first, or
+                // it keeps showing the filtered rows.
+                grdVieDisponibili.DataSource = null;
+                grdVieDisponibili.DataSource = listaVieDisponibili;
             }
             else
             {
@@ -132,13 +135,13 @@ namespace NCCQuiz.FormApp
                         //confrontata la strada con la strada esatta
                         if (IDVia == item.IDVia)
                         {
-                            // The start time comes back from the text box written with "dd/MM/yyyy
-                            // HH:mm:ss", so it has whole seconds only.
-                            DateTime dtInizio = DateTime.Parse(txtInizio.Text);
+                            // The start time comes back from the text box in the format it was
+                            // written with, "dd/MM/yyyy HH:mm:ss", so it has whole seconds only.
+                            DateTime dtInizio = DateTime.ParseExact(txtInizio.Text, "dd/MM/yyyy HH:mm:ss", null);
                             DateTime dtFine = DateTime.Now;
-                            // TimeSpan.Minutes and Seconds are components, not totals, so whole
-                            // hours are dropped: 1 h 5 min 30 s shows as "5 Minuti e 30 Secondi".
-                            txtTempo.Text = (dtFine - dtInizio).Minutes.ToString() + " Minuti e " + (dtFine - dtInizio).Seconds + " Secondi";
+                            // TotalMinutes counts whole hours too: 1 h 5 min 30 s shows as "65
+                            // Minuti e 30 Secondi".
+                            txtTempo.Text = ((int)(dtFine - dtInizio).TotalMinutes).ToString() + " Minuti e " + (dtFine - dtInizio).Seconds + " Secondi";
                             log += "Indirizzo Esatto!";
                         }
                         else

@@ -263,6 +263,7 @@ namespace NCCQuiz.FormApp
             finally
             {
                 objDomande.Dispose();
+                objDomandeLS.Dispose();
             }
         }
 
@@ -342,8 +343,8 @@ namespace NCCQuiz.FormApp
         //Calcola risultati
         private Boolean CalcolaRisultati()
         {
-            // Returns true only when all 16 answers are present and scoring finished without an
-            // exception.
+            // Returns true only when every question of the exam has its answer and scoring finished
+            // without an exception.
             Boolean _result = true;
             // Inizializza BLL
             objRisposte = new BLL.Risposte();
@@ -355,11 +356,13 @@ namespace NCCQuiz.FormApp
                 // has been started.
                 if (listaRisposteUtenteEsame != null)
                 {
-                    // 16 is the 12 base questions requested at 180 plus the 4 foreign ones drawn
-                    // at 185. GestisciRisposta removes an earlier answer to the same question
-                    // before adding the new one, so the list holds one answer per question and
-                    // reaches 16 only when all are answered.
-                    if (listaRisposteUtenteEsame.Count() >= 16)
+                    // The exam has 16 questions (12 base and 4 foreign) only when there are that
+                    // many to draw, so the answers are counted against the questions drawn.
+                    // GestisciRisposta removes an earlier answer to the same question before
+                    // adding the new one, so the list holds one answer per question and reaches
+                    // the number of questions only when all are answered. An exam with no
+                    // questions has no answers and is not scored.
+                    if (listaRisposteUtenteEsame.Count() > 0 && listaRisposteUtenteEsame.Count() >= listaDomandeEsame.Count())
                     {
                         // lista risposte tutte
                         listaRisposteTutte = new List<Entity.Risposte>();
@@ -415,8 +418,8 @@ namespace NCCQuiz.FormApp
                         txtNRisposteEsatte.Text = listaDomandeEsatte.Count().ToString();
                         txtNRisposteErrate.Text = listaDomandeErrate.Count().ToString();
 
-                        // A pass means 0 to 3 wrong answers out of 16. dgvTE_CellFormatting uses
-                        // the same limit with "> 3".
+                        // A pass means 0 to 3 wrong answers. dgvTE_CellFormatting uses the same
+                        // limit with "> 3".
                         if (listaDomandeErrate.Count() < 4)
                             txtEsito.BackColor = Color.GreenYellow;
                         else
@@ -465,6 +468,7 @@ namespace NCCQuiz.FormApp
             finally
             {
                 objRisposte.Dispose();
+                objRisposteLS.Dispose();
             }
             return false;
         }
@@ -890,6 +894,7 @@ namespace NCCQuiz.FormApp
                 finally
                 {
                     objRisposte.Dispose();
+                    objRisposteLS.Dispose();
                 }
             }
         }
@@ -917,19 +922,20 @@ namespace NCCQuiz.FormApp
         {
             foreach (DataGridViewRow row in dgvRisposte.Rows)
             {
-                // One choice per question: every other row is unchecked before the selected row is
-                // checked.
-                if (row.Index != dgvRisposte.SelectedRows[0].Index)
+                // One choice per question: every other row is unchecked before the entered row is
+                // checked. The entered row is e.RowIndex: on Windows RowEnter comes before the
+                // selection moves, so SelectedRows[0] would still be the row left.
+                if (row.Index != e.RowIndex)
                 {
                     dgvRisposte.Rows[row.Index].Cells[4].Value = false;
                 }
                 // cambia colore 
-                dgvRisposte.SelectedRows[0].DefaultCellStyle.SelectionBackColor = Color.White;
+                row.DefaultCellStyle.SelectionBackColor = Color.White;
             }
 
-            dgvRisposte.SelectedRows[0].Cells[4].Value = true;
+            dgvRisposte.Rows[e.RowIndex].Cells[4].Value = true;
             // cambia colore 
-            dgvRisposte.SelectedRows[0].DefaultCellStyle.SelectionBackColor = Color.Maroon;
+            dgvRisposte.Rows[e.RowIndex].DefaultCellStyle.SelectionBackColor = Color.Maroon;
 
             // The answer is recorded when column 4 of the entered row is checked.
             if (Convert.ToBoolean(dgvRisposte.Rows[e.RowIndex].Cells[4].Value) == true)
@@ -938,7 +944,7 @@ namespace NCCQuiz.FormApp
                 try
                 {
                     // Removing the earlier answer to the same question and language keeps one
-                    // answer per question, which the count of 16 in CalcolaRisultati relies on.
+                    // answer per question, which the count in CalcolaRisultati relies on.
                     // Last() throws when there is no answer yet, and the empty catch then skips
                     // the removal.
                     RisposteEsame _riUtente = listaRisposteUtenteEsame
@@ -953,8 +959,8 @@ namespace NCCQuiz.FormApp
                 }
 
                 // inserisci la risposta aggiornata                    
-                itemRispostaEsame = (RisposteEsame)dgvRisposte.SelectedRows[0].DataBoundItem;
-                // The recorded item is the bound RisposteEsame of the selected row. That list is
+                itemRispostaEsame = (RisposteEsame)dgvRisposte.Rows[e.RowIndex].DataBoundItem;
+                // The recorded item is the bound RisposteEsame of the entered row. That list is
                 // rebuilt each time a question is clicked.
                 listaRisposteUtenteEsame.Add(itemRispostaEsame);
             }

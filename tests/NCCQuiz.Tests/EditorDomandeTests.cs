@@ -113,6 +113,34 @@ namespace NCCQuiz.Tests
             editor.Close();
         }
 
+        [Fact]
+        public void SiEliminaLaDomandaEvidenziata()
+        {
+            Db.Esegui("INSERT INTO DOMANDE (IDDomanda, Domanda) VALUES (1, 'Prima'), (2, 'Seconda')");
+            frmImpostaDomande chiamante = Ui.Apri(new frmImpostaDomande());
+            DataGridView dgvDomande = Ui.Campo<DataGridView>(chiamante, "dgvDomande");
+
+            // the answers of the second question are listed, then the first is highlighted by its number
+            dgvDomande.CurrentCell = dgvDomande.Rows[1].Cells[1];
+            dgvDomande.CurrentCell = dgvDomande.Rows[0].Cells[0];
+            Assert.Equal(new[] { "Vuoi eliminare la domanda selezionata ?", "Domanda eliminata correttamente" }, Ui.Invoca(chiamante, "btnEliminaDomanda_Click"));
+            Assert.Equal("Seconda", Db.Valore("SELECT group_concat(Domanda) FROM DOMANDE"));
+        }
+
+        [Fact]
+        public void CambiataLinguaNonSiEliminaLaDomandaDellAltra()
+        {
+            Db.Esegui("INSERT INTO LINGUE (IDLingua, Descrizione) VALUES (2, 'Tedesco')");
+            Db.Esegui("INSERT INTO DOMANDELS (IDDomanda, IDLingua, Domanda) VALUES (1, 1, 'First'), (2, 1, 'Second'), (5, 2, 'Fünfte')");
+            frmImpostaDomandeLS chiamante = ApriLS();
+            DataGridView dgvDomande = Ui.Campo<DataGridView>(chiamante, "dgvDomande");
+
+            dgvDomande.CurrentCell = dgvDomande.Rows[1].Cells[2];
+            Ui.Messaggi(delegate { Ui.Campo<ComboBox>(chiamante, "cboLingua").SelectedIndex = 2; });
+            Ui.Invoca(chiamante, "btnEliminaDomanda_Click");
+            Assert.Equal(2L, Db.Conta("SELECT COUNT(*) FROM DOMANDELS WHERE IDLingua = 1"));
+        }
+
         private static frmImpostaDomandeLS ApriLS()
         {
             Db.Esegui("INSERT INTO LINGUE (IDLingua, Descrizione) VALUES (1, 'Inglese')");

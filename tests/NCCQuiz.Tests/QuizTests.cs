@@ -132,6 +132,66 @@ namespace NCCQuiz.Tests
             f.Close();
         }
 
+        [Theory]
+        [InlineData(typeof(frmQuizPercorsi), "cboPercorsi")]
+        [InlineData(typeof(frmQuizPiazze), "cboPiazze")]
+        [InlineData(typeof(frmQuizStazioni), "cboStazioni")]
+        [InlineData(typeof(frmQuizOspedali), "cboOspedali")]
+        public void SvuotareIlFiltroRidaTutteLeVie(Type tipo, string combo)
+        {
+            Db.Esegui("INSERT INTO PERCORSI VALUES (1, 'DANTE - CORDUSIO'); INSERT INTO PIAZZE VALUES (1, 'PIAZZA CORDUSIO', '45.465', '9.186')");
+            Db.Esegui("INSERT INTO STAZIONI VALUES (1, 'STAZIONE CADORNA', 1)");
+            Db.Esegui("INSERT INTO STRUTTURE_OSPEDALIERE VALUES (1, 'OSPEDALE MAGGIORE', 7, 6, '45.457', '9.195')");
+            Form f = Ui.Apri((Form)Activator.CreateInstance(tipo));
+            Ui.Messaggi(delegate { Ui.Campo<ComboBox>(f, combo).SelectedIndex = 1; });
+            TextBox filtro = Ui.Campo<TextBox>(f, "txtFilter");
+
+            filtro.Text = "D";
+            filtro.Text = "";
+            Assert.Equal(7, Ui.Campo<DataGridView>(f, "grdVieDisponibili").Rows.Count);
+            f.Close();
+        }
+
+        [Fact]
+        public void QuizPiazzeSenzaImpostazioneDellaMappaNonSiChiude()
+        {
+            Db.Esegui("INSERT INTO PIAZZE VALUES (1, 'PIAZZA CORDUSIO', '45.465', '9.186'); DELETE FROM Setting");
+            frmMain.listSetting = new BLL.Setting().getSetting();
+            frmQuizPiazze f = Ui.Apri(new frmQuizPiazze());
+            Ui.Campo<ComboBox>(f, "cboPiazze").SelectedIndex = 1;
+
+            Assert.Empty(Ui.Invoca(f, "btnMappa_Click"));
+            Assert.Empty(Ui.Invoca(f, "btnMappaConfluenze_Click"));
+            f.Close();
+        }
+
+        [Fact]
+        public void SimulazioneConMenoDi16DomandeSiValuta()
+        {
+            Db.Esegui("INSERT INTO LINGUE VALUES (1, 'INGLESE'); INSERT INTO DOMANDE VALUES (1, 'DOMANDA 1')");
+            Db.Esegui("INSERT INTO RISPOSTE VALUES (1, 1, 'A', 0), (2, 1, 'B', 1)");
+            Db.Esegui("INSERT INTO DOMANDELS VALUES (1, 1, 'QUESTION 1'); INSERT INTO RISPOSTELS VALUES (1, 1, 1, 'A', 1), (2, 1, 1, 'B', 0)");
+            frmSimulaEsame f = Ui.Apri(new frmSimulaEsame());
+            DataGridView domande = Ui.Campo<DataGridView>(f, "dgvDomande");
+            DataGridView risposte = Ui.Campo<DataGridView>(f, "dgvRisposte");
+            Ui.Campo<ComboBox>(f, "cboLingua").SelectedIndex = 1;
+            Ui.Invoca(f, "btnIniziaSimulazione_Click");
+
+            // B to both: right for the base question, wrong for the foreign one
+            for (int i = 0; i < 2; i++)
+            {
+                domande.CurrentCell = domande.Rows[i].Cells[2];
+                Ui.Invoca(f, "dgvDomande_CellClick", domande, new DataGridViewCellEventArgs(2, i));
+                risposte.CurrentCell = risposte.Rows[1].Cells[3];
+            }
+            Assert.Empty(Ui.Invoca(f, "btnFine_Click"));
+
+            Assert.Equal("1", Ui.Campo<TextBox>(f, "txtNRisposteEsatte").Text);
+            Assert.Equal("1", Ui.Campo<TextBox>(f, "txtNRisposteErrate").Text);
+            Assert.True(Ui.Campo<ComboBox>(f, "cboLingua").Enabled);
+            f.Close();
+        }
+
         [Fact]
         public void SimulazioneDi16DomandeValutataESalvataNelTrend()
         {
