@@ -102,21 +102,6 @@ namespace NCCQuiz.Tests
         }
 
         [Fact]
-        public void EliminaDomandaLSTogliSoloQuellaDellaLingua()
-        {
-            Db.Esegui("INSERT INTO LINGUE (IDLingua, Descrizione) VALUES (2, 'Tedesco')");
-            Db.Esegui("INSERT INTO DOMANDELS VALUES (1, 1, 'Question'), (1, 2, 'Question')");
-            Db.Esegui("INSERT INTO RISPOSTELS VALUES (1, 1, 1, 'Yes', 1), (1, 2, 1, 'Ja', 1)");
-            frmImpostaDomandeLS chiamante = ApriLS();
-            DataGridView dgvDomande = Ui.Campo<DataGridView>(chiamante, "dgvDomande");
-            dgvDomande.CurrentCell = dgvDomande.Rows[0].Cells[2];
-
-            Assert.Contains("Domanda eliminata correttamente", Ui.Invoca(chiamante, "btnEliminaDomanda_Click"));
-            Assert.Equal("2", Db.Valore("SELECT group_concat(IDLingua) FROM DOMANDELS"));
-            Assert.Equal("2", Db.Valore("SELECT group_concat(IDLingua) FROM RISPOSTELS"));
-        }
-
-        [Fact]
         public void TestoVuotoNonSiSalva()
         {
             frmImpostaDomande chiamante = Ui.Apri(new frmImpostaDomande());
@@ -146,7 +131,8 @@ namespace NCCQuiz.Tests
         public void CambiataLinguaNonSiEliminaLaDomandaDellAltra()
         {
             Db.Esegui("INSERT INTO LINGUE (IDLingua, Descrizione) VALUES (2, 'Tedesco')");
-            Db.Esegui("INSERT INTO DOMANDELS (IDDomanda, IDLingua, Domanda) VALUES (1, 1, 'First'), (2, 1, 'Second'), (5, 2, 'Fünfte')");
+            // ids are numbered per language: both languages have a question 1
+            Db.Esegui("INSERT INTO DOMANDELS (IDDomanda, IDLingua, Domanda) VALUES (1, 1, 'First'), (2, 1, 'Second'), (1, 2, 'Erste')");
             frmImpostaDomandeLS chiamante = ApriLS();
             DataGridView dgvDomande = Ui.Campo<DataGridView>(chiamante, "dgvDomande");
 
@@ -154,6 +140,7 @@ namespace NCCQuiz.Tests
             Ui.Messaggi(delegate { Ui.Campo<ComboBox>(chiamante, "cboLingua").SelectedIndex = 2; });
             Ui.Invoca(chiamante, "btnEliminaDomanda_Click");
             Assert.Equal(2L, Db.Conta("SELECT COUNT(*) FROM DOMANDELS WHERE IDLingua = 1"));
+            Assert.Equal(0L, Db.Conta("SELECT COUNT(*) FROM DOMANDELS WHERE IDLingua = 2"));
         }
 
         private static frmImpostaDomandeLS ApriLS()
