@@ -115,11 +115,7 @@ namespace NCCQuiz.FormApp
                 dgvVieDisponibili.DataSource = listaVieDisponibili;
                 // Positions follow Entity.Vie. Cells 0, 2, 3 and 4 are read back in Add as IDVia,
                 // Nome, latitude and longitude.
-                dgvVieDisponibili.Columns[0].Visible = false;
-                dgvVieDisponibili.Columns[1].Visible = false;
-                dgvVieDisponibili.Columns[2].Width = 390;
-                dgvVieDisponibili.Columns[3].Visible = false;
-                dgvVieDisponibili.Columns[4].Visible = false;
+                ImpostaColonneVieDisponibili();
             }
             catch (Exception ex)
             {
@@ -351,6 +347,16 @@ namespace NCCQuiz.FormApp
             }
         }
 
+        // Only the street name is shown.
+        private void ImpostaColonneVieDisponibili()
+        {
+            dgvVieDisponibili.Columns[0].Visible = false;
+            dgvVieDisponibili.Columns[1].Visible = false;
+            dgvVieDisponibili.Columns[2].Width = 390;
+            dgvVieDisponibili.Columns[3].Visible = false;
+            dgvVieDisponibili.Columns[4].Visible = false;
+        }
+
         private void txtFilter_TextChanged(object sender, EventArgs e)
         {
             // An empty filter matches every name, so clearing it lists all streets again.
@@ -370,11 +376,7 @@ namespace NCCQuiz.FormApp
                 // complete for the next keystroke. The new list rebuilds the columns, so they are
                 // set again.
                 dgvVieDisponibili.DataSource = listFilter;
-                dgvVieDisponibili.Columns[0].Visible = false;
-                dgvVieDisponibili.Columns[1].Visible = false;
-                dgvVieDisponibili.Columns[2].Width = 390;
-                dgvVieDisponibili.Columns[3].Visible = false;
-                dgvVieDisponibili.Columns[4].Visible = false;
+                ImpostaColonneVieDisponibili();
             }
             catch (Exception ex)
             {

@@ -50,12 +50,7 @@ namespace NCCQuiz.FormApp
                 listaOspedali = new List<Entity.Ospedali>();
                 listaOspedali = objOspedali.getOspedali();
                 dgvOspedali.DataSource = listaOspedali;
-                dgvOspedali.Columns[0].Visible = false;
-                dgvOspedali.Columns[1].Width = 540;
-                dgvOspedali.Columns[2].Visible = false;
-                dgvOspedali.Columns[3].Visible = false;
-                dgvOspedali.Columns[4].Width = 100;
-                dgvOspedali.Columns[5].Width = 100;
+                ImpostaColonneOspedali();
             }
             catch (Exception ex)
             {
@@ -65,6 +60,17 @@ namespace NCCQuiz.FormApp
             {
                 objOspedali.Dispose();
             }
+        }
+
+        // The id and the two street ids of a hospital grid are hidden.
+        private void ImpostaColonneOspedali()
+        {
+            dgvOspedali.Columns[0].Visible = false;
+            dgvOspedali.Columns[1].Width = 540;
+            dgvOspedali.Columns[2].Visible = false;
+            dgvOspedali.Columns[3].Visible = false;
+            dgvOspedali.Columns[4].Width = 100;
+            dgvOspedali.Columns[5].Width = 100;
         }
 
         private void txtFilter_TextChanged(object sender, EventArgs e)
@@ -83,12 +89,7 @@ namespace NCCQuiz.FormApp
 
                 dgvOspedali.DataSource = datasource;
                 // The new list rebuilds the columns, so they are set again.
-                dgvOspedali.Columns[0].Visible = false;
-                dgvOspedali.Columns[1].Width = 540;
-                dgvOspedali.Columns[2].Visible = false;
-                dgvOspedali.Columns[3].Visible = false;
-                dgvOspedali.Columns[4].Width = 100;
-                dgvOspedali.Columns[5].Width = 100;
+                ImpostaColonneOspedali();
             }
             catch (Exception ex)
             {
