@@ -182,13 +182,13 @@ namespace NCCQuiz.FormApp
             {
                 if (srv.IsNumericInt((cboPercorsi.SelectedItem as Entity.Percorsi).IDPercorso.ToString()))
                 {
-                    int ItensoP = int.Parse((cboPercorsi.SelectedItem as Entity.Percorsi).IDPercorso.ToString());
+                    int idPercorso = int.Parse((cboPercorsi.SelectedItem as Entity.Percorsi).IDPercorso.ToString());
                     // Only a positive id loads the two grids; choosing the placeholder empties them
                     // and the street list, so no street is added to or removed from route 0.
-                    if (ItensoP > 0)
+                    if (idPercorso > 0)
                     { 
-                        CaricaVie(ItensoP);
-                        CaricaVieImpostate(ItensoP);
+                        CaricaVie(idPercorso);
+                        CaricaVieImpostate(idPercorso);
                     }
                     else
                     {
@@ -327,8 +327,8 @@ namespace NCCQuiz.FormApp
             {
                 List<PercorsiDettaglioVia> listaPercorsi = new List<PercorsiDettaglioVia>();
 
-                int ItensoP = int.Parse((cboPercorsi.SelectedItem as Entity.Percorsi).IDPercorso.ToString());
-                listaPercorsi = objPercorsiDettaglio.getPercorsiImpostati(ItensoP);
+                int idPercorso = int.Parse((cboPercorsi.SelectedItem as Entity.Percorsi).IDPercorso.ToString());
+                listaPercorsi = objPercorsiDettaglio.getPercorsiImpostati(idPercorso);
 
                 Entity.Vie itemVia;
                 List<Entity.Vie> listaVie = new List<Entity.Vie>();
@@ -386,8 +386,8 @@ namespace NCCQuiz.FormApp
 
             List<PercorsiDettaglioVia> listaPercorsi = new List<PercorsiDettaglioVia>();
 
-            int ItensoP = int.Parse((cboPercorsi.SelectedItem as Entity.Percorsi).IDPercorso.ToString());
-            listaPercorsi = objPercorsiDettaglio.getPercorsiImpostati(ItensoP);
+            int idPercorso = int.Parse((cboPercorsi.SelectedItem as Entity.Percorsi).IDPercorso.ToString());
+            listaPercorsi = objPercorsiDettaglio.getPercorsiImpostati(idPercorso);
 
             Entity.Vie itemVia;
             List<Entity.Vie> listaVie = new List<Entity.Vie>();
