@@ -92,7 +92,7 @@ namespace NCCQuiz.FormApp
                     return;
                 }
 
-                int c = 0;
+                int ret = 0;
 
                 // Coordinates are stored as the text typed or returned by the lookup. The checks
                 // above only reject empty fields.
@@ -102,7 +102,7 @@ namespace NCCQuiz.FormApp
                     itemPiazze.Latitude = txtLatitude.Text;
                     itemPiazze.Longitude = txtLongitude.Text;
 
-                    c = objPiazze.UpdatePiazza(itemPiazze);
+                    ret = objPiazze.UpdatePiazza(itemPiazze);
                 }
                 else
                 {
@@ -113,12 +113,12 @@ namespace NCCQuiz.FormApp
                     itemPiazze.Latitude = txtLatitude.Text;
                     itemPiazze.Longitude = txtLongitude.Text;
 
-                    c = objPiazze.InsertPiazza(itemPiazze);
+                    ret = objPiazze.InsertPiazza(itemPiazze);
                 }
 
                 // A positive result from the business layer counts as success. Zero or less
                 // reports an error and keeps the entered values.
-                if (c > 0)
+                if (ret > 0)
                 {
                     CaricaPiazze();
                     MessageBox.Show("Aggiornamento effettuato con successo!", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -155,8 +155,8 @@ namespace NCCQuiz.FormApp
                 // and no message follows.
                 if (itemPiazze != null)
                 {
-                    int r = objPiazze.DeletePiazza(itemPiazze);
-                    if (r > 0)
+                    int ret = objPiazze.DeletePiazza(itemPiazze);
+                    if (ret > 0)
                     {
                         txtID.Text = "";
                         txtNome.Text = "";

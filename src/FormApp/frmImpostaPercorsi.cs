@@ -142,8 +142,8 @@ namespace NCCQuiz.FormApp
                     itemPercorsiDettaglio.IDVia = idVia;
 
                     // A result below 1 counts as a failed insert, and the grids are not reloaded.
-                    int appo = objPercorsiDettaglio.Insert(itemPercorsiDettaglio);
-                    if (appo < 1)
+                    int ret = objPercorsiDettaglio.Insert(itemPercorsiDettaglio);
+                    if (ret < 1)
                     {
                         MessageBox.Show("Errore in fase di inserimento!");
                     }
@@ -270,8 +270,8 @@ namespace NCCQuiz.FormApp
 
                         // A result below 1 counts as a failed delete, and the grids are not
                         // reloaded.
-                        int appo = objPercorsiDettaglio.Delete(itemPercorsiDettaglio);
-                        if (appo < 1)
+                        int ret = objPercorsiDettaglio.Delete(itemPercorsiDettaglio);
+                        if (ret < 1)
                         {
                             MessageBox.Show("Errore in fase di cancellazione!");
                         }
