@@ -117,11 +117,11 @@ namespace NCCQuiz.FormApp
                             CaricaPiazzeImpostate(IDPiazza);
                             // After a removal the assigned list may be empty, and GetLastRow then
                             // returns -1, so selection only happens for a real row.
-                            int rows = grdVieImpostate.Rows.GetLastRow(DataGridViewElementStates.None);
-                            if (rows >= 0)
+                            int Riga = grdVieImpostate.Rows.GetLastRow(DataGridViewElementStates.None);
+                            if (Riga >= 0)
                             {
-                                grdVieImpostate.Rows[rows].Selected = true;
-                                grdVieImpostate.FirstDisplayedScrollingRowIndex = rows;
+                                grdVieImpostate.Rows[Riga].Selected = true;
+                                grdVieImpostate.FirstDisplayedScrollingRowIndex = Riga;
                             }
                         }
                     }
@@ -169,8 +169,8 @@ namespace NCCQuiz.FormApp
         {
             // Setting 1 picks the map viewer: 1 opens the web browser form, 2 opens Google Maps,
             // and any other value opens nothing. If several entries match, the last one wins.
-            Entity.Setting itemFilter = frmMain.listSetting.Where(s => s.IDSetting == 1).Last();
-            if (itemFilter != null)
+            Entity.Setting itemSetting = frmMain.listSetting.Where(s => s.IDSetting == 1).Last();
+            if (itemSetting != null)
             {
                 Entity.Piazze p = (Entity.Piazze)cboPiazze.SelectedItem;
                 List<Entity.Vie> lVie = new List<Entity.Vie>();
@@ -183,7 +183,7 @@ namespace NCCQuiz.FormApp
                 rec.Longitude = p.Longitude;
                 lVie.Add(rec);
 
-                switch (itemFilter.Value)
+                switch (itemSetting.Value)
                 {
                     case 1: //WebBrowser 
                         frmBrowser bws = new frmBrowser();
@@ -331,9 +331,9 @@ namespace NCCQuiz.FormApp
                         txtFilter.Focus();
 
                         // Selects the last row of the reloaded assigned list and scrolls to it.
-                        int rows = grdVieImpostate.Rows.Count - 1;
-                        grdVieImpostate.Rows[rows].Selected = true;
-                        grdVieImpostate.FirstDisplayedScrollingRowIndex = rows;
+                        int Riga = grdVieImpostate.Rows.Count - 1;
+                        grdVieImpostate.Rows[Riga].Selected = true;
+                        grdVieImpostate.FirstDisplayedScrollingRowIndex = Riga;
                     }
                 }
             }
