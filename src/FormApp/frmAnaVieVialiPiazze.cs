@@ -126,9 +126,9 @@ namespace NCCQuiz.FormApp
                     // a list, normally of one.
                     List<Entity.Vie> ListaVieSelezionata = new List<Entity.Vie>();
 
-                    foreach (var addItems in myList)
+                    foreach (var item in myList)
                     {
-                        ListaVieSelezionata.Add(addItems);
+                        ListaVieSelezionata.Add(item);
                     }
 
                     frmBrowser fb = new frmBrowser();

@@ -58,10 +58,10 @@ namespace NCCQuiz.FormApp
                 this.cboStatali.DisplayMember = "Nome";
                 // The placeholder carries IDStatale 0. It never reaches the data layer because
                 // every handler checks the index first.
-                Statali i = new Statali();
-                i.IDStatale = 0;
-                i.Nome = "Seleziona";
-                this.cboStatali.Items.Add(i);
+                Statali itemStatale = new Statali();
+                itemStatale.IDStatale = 0;
+                itemStatale.Nome = "Seleziona";
+                this.cboStatali.Items.Add(itemStatale);
                 foreach (var statale in listaStatali)
                 {
                     this.cboStatali.Items.Add(statale);
