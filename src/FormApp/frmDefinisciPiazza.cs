@@ -11,8 +11,8 @@ using System.Windows.Forms;
 namespace NCCQuiz.FormApp
 {
     /// <summary>
-    /// Screen for listing, adding, editing and deleting taxi stands. The itemPiazze field decides
-    /// what Save does: null means insert a new stand, non-null means update the stand last loaded
+    /// Screen for listing, adding, editing and deleting squares. The itemPiazze field decides
+    /// what Save does: null means insert a new square, non-null means update the square last loaded
     /// from the grid.
     /// </summary>
     public class frmDefinisciPiazza : Form
@@ -151,7 +151,7 @@ namespace NCCQuiz.FormApp
 
             try
             {
-                // With no stand selected, the confirmation is still shown but nothing is deleted
+                // With no square selected, the confirmation is still shown but nothing is deleted
                 // and no message follows.
                 if (itemPiazze != null)
                 {
@@ -162,7 +162,7 @@ namespace NCCQuiz.FormApp
                         txtNome.Text = "";
                         txtLatitude.Text = "";
                         txtLongitude.Text = "";
-                        // The deleted stand is no longer selected, so the next Save inserts.
+                        // The deleted square is no longer selected, so the next Save inserts.
                         itemPiazze = null;
 
                         CaricaPiazze();

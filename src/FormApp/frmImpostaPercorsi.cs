@@ -57,7 +57,7 @@ namespace NCCQuiz.FormApp
                 {
                     cboPercorsi.Items.Add(item);
                 }
-                // Setting the index raises SelectedIndexChanged, which returns at once for the
+                // Setting the index raises SelectedIndexChanged, which empties the grids for the
                 // placeholder.
                 cboPercorsi.SelectedIndex = 0;
                 txtFilter.Focus();
