@@ -47,7 +47,7 @@ namespace NCCQuiz.DAL
         /// </summary>
         public List<NCCQuiz.Entity.Trend> getTrend()
         {
-            List<NCCQuiz.Entity.Trend> article = new List<NCCQuiz.Entity.Trend>();
+            List<NCCQuiz.Entity.Trend> items = new List<NCCQuiz.Entity.Trend>();
             NCCQuiz.Entity.Trend item = null;
 
             using (HelperDBAccess db = new HelperDBAccess())
@@ -72,12 +72,12 @@ namespace NCCQuiz.DAL
                         foreach (PropertyInfo column in item.GetType().GetProperties())
                         {
                             int index = reader.GetOrdinal(column.Name);
-                            PropertyInfo temp = item.GetType().GetProperty(column.Name);
+                            PropertyInfo propertyInfo = item.GetType().GetProperty(column.Name);
                             if (!reader.IsDBNull(index))
                             {
                                 try
                                 {
-                                    temp.SetValue(item, reader.GetValue(index), null);
+                                    propertyInfo.SetValue(item, reader.GetValue(index), null);
                                 }
                                 catch (Exception ex)
                                 {
@@ -93,31 +93,31 @@ namespace NCCQuiz.DAL
                                     switch (column.PropertyType.Name)
                                     {
                                         case "String":
-                                            temp.SetValue(item, string.Empty, null);
+                                            propertyInfo.SetValue(item, string.Empty, null);
                                             break;
                                         case "DateTime":
-                                            temp.SetValue(item, null, null);
+                                            propertyInfo.SetValue(item, null, null);
                                             break;
                                         case "Int":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Int32":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Double":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Single":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Boolean":
-                                            temp.SetValue(item, false, null);
+                                            propertyInfo.SetValue(item, false, null);
                                             break;
                                         case "Nullable`1":
-                                            temp.SetValue(item, null, null);
+                                            propertyInfo.SetValue(item, null, null);
                                             break;
                                         default:
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                     }
                                 }
@@ -128,10 +128,10 @@ namespace NCCQuiz.DAL
                             }
                         }
 
-                        article.Add(item);
+                        items.Add(item);
                     }
 
-                    return article;
+                    return items;
                 }
             }
         }

@@ -49,7 +49,7 @@ namespace NCCQuiz.DAL
         /// </summary>
         public List<NCCQuiz.Entity.TrendEsame> getTrendEsame()
         {
-            List<NCCQuiz.Entity.TrendEsame> article = new List<NCCQuiz.Entity.TrendEsame>();
+            List<NCCQuiz.Entity.TrendEsame> items = new List<NCCQuiz.Entity.TrendEsame>();
             NCCQuiz.Entity.TrendEsame item = null;
 
             using (HelperDBAccess db = new HelperDBAccess())
@@ -73,12 +73,12 @@ namespace NCCQuiz.DAL
                         foreach (PropertyInfo column in item.GetType().GetProperties())
                         {
                             int index = reader.GetOrdinal(column.Name);
-                            PropertyInfo temp = item.GetType().GetProperty(column.Name);
+                            PropertyInfo propertyInfo = item.GetType().GetProperty(column.Name);
                             if (!reader.IsDBNull(index))
                             {
                                 try
                                 {
-                                    temp.SetValue(item, reader.GetValue(index), null);
+                                    propertyInfo.SetValue(item, reader.GetValue(index), null);
                                 }
                                 catch (Exception ex)
                                 {
@@ -94,31 +94,31 @@ namespace NCCQuiz.DAL
                                     switch (column.PropertyType.Name)
                                     {
                                         case "String":
-                                            temp.SetValue(item, string.Empty, null);
+                                            propertyInfo.SetValue(item, string.Empty, null);
                                             break;
                                         case "DateTime":
-                                            temp.SetValue(item, null, null);
+                                            propertyInfo.SetValue(item, null, null);
                                             break;
                                         case "Int":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Int32":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Double":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Single":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Boolean":
-                                            temp.SetValue(item, false, null);
+                                            propertyInfo.SetValue(item, false, null);
                                             break;
                                         case "Nullable`1":
-                                            temp.SetValue(item, null, null);
+                                            propertyInfo.SetValue(item, null, null);
                                             break;
                                         default:
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                     }
                                 }
@@ -129,10 +129,10 @@ namespace NCCQuiz.DAL
                             }
                         }
 
-                        article.Add(item);
+                        items.Add(item);
                     }
 
-                    return article;
+                    return items;
                 }
             }
         }

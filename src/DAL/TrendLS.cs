@@ -46,7 +46,7 @@ namespace NCCQuiz.DAL
         /// </summary>
         public List<NCCQuiz.Entity.TrendLS> getTrendLS()
         {
-            List<NCCQuiz.Entity.TrendLS> article = new List<NCCQuiz.Entity.TrendLS>();
+            List<NCCQuiz.Entity.TrendLS> items = new List<NCCQuiz.Entity.TrendLS>();
             NCCQuiz.Entity.TrendLS item = null;
 
             using (HelperDBAccess db = new HelperDBAccess())
@@ -69,12 +69,12 @@ namespace NCCQuiz.DAL
                         foreach (PropertyInfo column in item.GetType().GetProperties())
                         {
                             int index = reader.GetOrdinal(column.Name);
-                            PropertyInfo temp = item.GetType().GetProperty(column.Name);
+                            PropertyInfo propertyInfo = item.GetType().GetProperty(column.Name);
                             if (!reader.IsDBNull(index))
                             {
                                 try
                                 {
-                                    temp.SetValue(item, reader.GetValue(index), null);
+                                    propertyInfo.SetValue(item, reader.GetValue(index), null);
                                 }
                                 catch (Exception ex)
                                 {
@@ -90,31 +90,31 @@ namespace NCCQuiz.DAL
                                     switch (column.PropertyType.Name)
                                     {
                                         case "String":
-                                            temp.SetValue(item, string.Empty, null);
+                                            propertyInfo.SetValue(item, string.Empty, null);
                                             break;
                                         case "DateTime":
-                                            temp.SetValue(item, null, null);
+                                            propertyInfo.SetValue(item, null, null);
                                             break;
                                         case "Int":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Int32":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Double":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Single":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Boolean":
-                                            temp.SetValue(item, false, null);
+                                            propertyInfo.SetValue(item, false, null);
                                             break;
                                         case "Nullable`1":
-                                            temp.SetValue(item, null, null);
+                                            propertyInfo.SetValue(item, null, null);
                                             break;
                                         default:
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                     }
                                 }
@@ -125,10 +125,10 @@ namespace NCCQuiz.DAL
                             }
                         }
 
-                        article.Add(item);
+                        items.Add(item);
                     }
 
-                    return article;
+                    return items;
                 }
             }
         }
