@@ -23,7 +23,7 @@ namespace NCCQuiz.DAL
         /// </summary>
         public List<NCCQuiz.Entity.TipoEnte> getTipoEnte()
         {
-            List<NCCQuiz.Entity.TipoEnte> List = new List<NCCQuiz.Entity.TipoEnte>();
+            List<NCCQuiz.Entity.TipoEnte> items = new List<NCCQuiz.Entity.TipoEnte>();
             NCCQuiz.Entity.TipoEnte item = null;
 
             using (HelperDBAccess db = new HelperDBAccess())
@@ -46,14 +46,14 @@ namespace NCCQuiz.DAL
                         foreach (PropertyInfo column in item.GetType().GetProperties())
                         {
                             int index = reader.GetOrdinal(column.Name);
-                            PropertyInfo temp = item.GetType().GetProperty(column.Name);
+                            PropertyInfo propertyInfo = item.GetType().GetProperty(column.Name);
                             if (!reader.IsDBNull(index))
                             {
                                 // A value that cannot be assigned to the property is ignored, and
                                 // the property keeps its constructor value.
                                 try
                                 {
-                                    temp.SetValue(item, reader.GetValue(index), null);
+                                    propertyInfo.SetValue(item, reader.GetValue(index), null);
                                 }
                                 catch (Exception ex)
                                 {
@@ -69,31 +69,31 @@ namespace NCCQuiz.DAL
                                     switch (column.PropertyType.Name)
                                     {
                                         case "String":
-                                            temp.SetValue(item, string.Empty, null);
+                                            propertyInfo.SetValue(item, string.Empty, null);
                                             break;
                                         case "DateTime":
-                                            temp.SetValue(item, null, null);
+                                            propertyInfo.SetValue(item, null, null);
                                             break;
                                         case "Int":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Int32":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Double":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Single":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Boolean":
-                                            temp.SetValue(item, false, null);
+                                            propertyInfo.SetValue(item, false, null);
                                             break;
                                         case "Nullable`1":
-                                            temp.SetValue(item, null, null);
+                                            propertyInfo.SetValue(item, null, null);
                                             break;
                                         default:
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                     }
                                 }
@@ -104,10 +104,10 @@ namespace NCCQuiz.DAL
                             }
                         }
 
-                        List.Add(item);
+                        items.Add(item);
                     }
 
-                    return List;
+                    return items;
                 }
             }
         }
