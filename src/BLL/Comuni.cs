@@ -48,7 +48,7 @@ namespace NCCQuiz.BLL
             return ComuniDAL.getComuni();
         }
         [System.ComponentModel.DataObjectMethod(System.ComponentModel.DataObjectMethodType.Update, true)]
-        public int UpdatePiazza(NCCQuiz.Entity.Comuni item)
+        public int UpdateComune(NCCQuiz.Entity.Comuni item)
         {
             // Forwards to ComuniDAL.UpdateComune and returns its result as is.
             return ComuniDAL.UpdateComune(item);
