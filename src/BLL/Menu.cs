@@ -45,14 +45,11 @@ namespace NCCQuiz.BLL
             return MenuDAL.getMenu();
         }
 
-        /// <summary>
-        /// Takes a Menu item but keeps the name UpdatePiazza, matching the DAL method it calls.
-        /// </summary>
         [DataObjectMethod(DataObjectMethodType.Update, true)]
-        public int UpdatePiazza(NCCQuiz.Entity.Menu item)
+        public int UpdateMenu(NCCQuiz.Entity.Menu item)
         {
             // The int is the DAL's result, unchanged.
-            return MenuDAL.UpdatePiazza(item);
+            return MenuDAL.UpdateMenu(item);
         }
 
 

@@ -88,7 +88,7 @@ namespace NCCQuiz.DAL {
             return items;
         }
 
-        public int UpdatePiazza(Entity.Menu item) {
+        public int UpdateMenu(Entity.Menu item) {
             int retValue = 0;
             System.Configuration.AppSettingsReader configurationAppSettings = new System.Configuration.AppSettingsReader();
             try {
