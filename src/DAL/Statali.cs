@@ -306,7 +306,7 @@ namespace NCCQuiz.DAL
                 {
                     StringBuilder query = new StringBuilder("UPDATE Statali SET IDViaOrigine=" + IDVia + " ");
 
-                    query.Append(("WHERE IDStatale=" + IDStatale) ?? "");
+                    query.Append("WHERE IDStatale=" + IDStatale);
                     res = dbAccess.ExecuteNonQuery(query.ToString(), CommandType.Text);
                 }
 

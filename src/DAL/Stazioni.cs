@@ -215,7 +215,7 @@ namespace NCCQuiz.DAL
                 {
                         StringBuilder query = new StringBuilder("UPDATE STAZIONI SET IDVia='" + EscapeSql(item.IDVia) + "' ");
 
-                        query.Append(("WHERE IDStazione=" + item.IDStazione) ?? "");
+                        query.Append("WHERE IDStazione=" + item.IDStazione);
                         res = dbAccess.ExecuteNonQuery(query.ToString(), CommandType.Text);
                 }
 

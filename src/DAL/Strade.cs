@@ -329,7 +329,7 @@ namespace NCCQuiz.DAL
                 {
                     StringBuilder query = new StringBuilder("UPDATE STRADE SET DESCRIZIONE='" + EscapeSql(item.Descrizione) + "' ");
 
-                    query.Append(("WHERE IDSTRADA=" + item.IDStrada) ?? "");
+                    query.Append("WHERE IDSTRADA=" + item.IDStrada);
                     res = dbAccess.ExecuteNonQuery(query.ToString(), CommandType.Text);
                 }
 
@@ -406,7 +406,7 @@ namespace NCCQuiz.DAL
                 {
                     StringBuilder query = new StringBuilder("UPDATE STRADE_POINTS SET LUOGO='" + EscapeSql(item.Luogo) + "', LATITUDE='"+ EscapeSql(item.Latitude) + "', LONGITUDE='"+ EscapeSql(item.Longitude) + "' ");
 
-                    query.Append(("WHERE POINTSID=" + item.PointsID) ?? "");
+                    query.Append("WHERE POINTSID=" + item.PointsID);
                     res = dbAccess.ExecuteNonQuery(query.ToString(), CommandType.Text);
                 }
 
@@ -433,7 +433,7 @@ namespace NCCQuiz.DAL
                 {
                     StringBuilder query = new StringBuilder("DELETE FROM STRADE_POINTS ");
 
-                    query.Append(("WHERE IDSTRADA=" + item.IDStrada) ?? "");
+                    query.Append("WHERE IDSTRADA=" + item.IDStrada);
                     res = dbAccess.ExecuteNonQuery(query.ToString(), CommandType.Text);
                     // Any value above -1 from the points delete lets the route row be deleted,
                     // including a count of zero. The method then returns the STRADE row count, or
@@ -441,7 +441,7 @@ namespace NCCQuiz.DAL
                     if (res > -1)
                     {
                         query = new StringBuilder("DELETE FROM STRADE ");
-                        query.Append(("WHERE IDSTRADA=" + item.IDStrada) ?? "");
+                        query.Append("WHERE IDSTRADA=" + item.IDStrada);
                         res = dbAccess.ExecuteNonQuery(query.ToString(), CommandType.Text);
                     }
                 }
@@ -468,7 +468,7 @@ namespace NCCQuiz.DAL
                 {
                     StringBuilder query = new StringBuilder("DELETE FROM STRADE_POINTS ");
 
-                    query.Append(("WHERE POINTSID=" + item.PointsID) ?? "");
+                    query.Append("WHERE POINTSID=" + item.PointsID);
                     res = dbAccess.ExecuteNonQuery(query.ToString(), CommandType.Text);
                 }
 

@@ -129,7 +129,7 @@ namespace NCCQuiz.DAL
                     // example, D'Alba is written as 'D''Alba'.
                     System.Text.StringBuilder sql = new System.Text.StringBuilder("UPDATE TIPO_ENTE SET DESCRIZIONE='" + SqlText(item.Descrizione) + "' ");
                     // The ID is an integer and is concatenated without quotes.
-                    sql.Append("" + ("WHERE TIPOENTEID=" + item.TipoEnteID));
+                    sql.Append("WHERE TIPOENTEID=" + item.TipoEnteID);
                     retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
                 }
 
@@ -182,14 +182,14 @@ namespace NCCQuiz.DAL
                     // Referencing entities go first, so the type row has no ENTI rows pointing at
                     // it when it is removed.
                     System.Text.StringBuilder sql = new System.Text.StringBuilder("DELETE FROM ENTI ");
-                    sql.Append("" + ("WHERE TIPOENTEID=" + item.TipoEnteID));
+                    sql.Append("WHERE TIPOENTEID=" + item.TipoEnteID);
 
                     retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
                     // The type row is only deleted when the first statement did not report -1.
                     if (retval > -1)
                     {
                         System.Text.StringBuilder sql2 = new System.Text.StringBuilder("DELETE FROM TIPO_ENTE ");
-                        sql2.Append("" + ("WHERE TIPOENTEID=" + item.TipoEnteID));
+                        sql2.Append("WHERE TIPOENTEID=" + item.TipoEnteID);
                         retval = db.ExecuteNonQuery(sql2.ToString(), System.Data.CommandType.Text, null);
                     }
                 }

@@ -319,7 +319,7 @@ namespace NCCQuiz.DAL
                     // is stored as the text Convert.ToString produces for it under the current
                     // culture, with single quotes doubled.
                     System.Text.StringBuilder sql = new System.Text.StringBuilder("UPDATE VIEMILANO SET Cap='" + SqlText(item.Cap) + "', Nome='" + SqlText(item.Nome) + "', Longitude='" + SqlText(item.Longitude) + "', Latitude='" + SqlText(item.Latitude) + "' ");
-                    sql.Append("" + ("WHERE IDVIA=" + item.IDVia));
+                    sql.Append("WHERE IDVIA=" + item.IDVia);
                     retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
                 }
 
@@ -368,7 +368,7 @@ namespace NCCQuiz.DAL
                 using (HelperDBAccess db = new HelperDBAccess())
                 {
                     System.Text.StringBuilder sql = new System.Text.StringBuilder("UPDATE VIEMILANO SET Longitude='" + SqlText(item.Longitude) + "', Latitude='" + SqlText(item.Latitude) + "' ");
-                    sql.Append("" + ("WHERE IDVIA=" + item.IDVia));
+                    sql.Append("WHERE IDVIA=" + item.IDVia);
                     retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
                 }
 
