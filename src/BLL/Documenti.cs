@@ -44,7 +44,7 @@ namespace NCCQuiz.BLL
         }
 
         /// <summary>
-        /// Uses the same lookup as getDocumento, so the argument goes to the DAL as its IDMenu
+        /// Uses the same lookup as getDocumento, so the argument goes to the DAL as its IDContesto
         /// parameter.
         /// </summary>
         [System.ComponentModel.DataObjectMethodAttribute(System.ComponentModel.DataObjectMethodType.Select, true)]

@@ -270,8 +270,8 @@ namespace NCCQuiz.DAL
                                 }
                                 catch (Exception)
                                 {
-                                    // This also catches a missing column from GetOrdinal, which
-                                    // then returns null instead of throwing.
+                                    // A missing column is not caught here: GetOrdinal runs before
+                                    // this try, so it throws out of the method.
                                     return null;
                                 }
                             }

@@ -146,8 +146,8 @@ namespace NCCQuiz.DAL
                             if (propInfo.Name == "")
                                 continue;
 
-                            // Here GetOrdinal sits inside the outer try, so a property without a
-                            // matching column gives a null result instead of an exception.
+                            // GetOrdinal sits outside the try, so a property without a matching
+                            // column throws out of the method instead of giving a null result.
                             int ordinal = dr.GetOrdinal(propInfo.Name);
                             try
                             {
