@@ -23,7 +23,7 @@ namespace NCCQuiz.DAL
         /// </summary>
         public List<NCCQuiz.Entity.TipoEnte> getTipoEnte()
         {
-            List<NCCQuiz.Entity.TipoEnte> List = new List<NCCQuiz.Entity.TipoEnte>();
+            List<NCCQuiz.Entity.TipoEnte> items = new List<NCCQuiz.Entity.TipoEnte>();
             NCCQuiz.Entity.TipoEnte item = null;
 
             using (HelperDBAccess db = new HelperDBAccess())
@@ -46,14 +46,14 @@ namespace NCCQuiz.DAL
                         foreach (PropertyInfo column in item.GetType().GetProperties())
                         {
                             int index = reader.GetOrdinal(column.Name);
-                            PropertyInfo temp = item.GetType().GetProperty(column.Name);
+                            PropertyInfo propertyInfo = item.GetType().GetProperty(column.Name);
                             if (!reader.IsDBNull(index))
                             {
                                 // A value that cannot be assigned to the property is ignored, and
                                 // the property keeps its constructor value.
                                 try
                                 {
-                                    temp.SetValue(item, reader.GetValue(index), null);
+                                    propertyInfo.SetValue(item, reader.GetValue(index), null);
                                 }
                                 catch (Exception ex)
                                 {
@@ -69,31 +69,31 @@ namespace NCCQuiz.DAL
                                     switch (column.PropertyType.Name)
                                     {
                                         case "String":
-                                            temp.SetValue(item, string.Empty, null);
+                                            propertyInfo.SetValue(item, string.Empty, null);
                                             break;
                                         case "DateTime":
-                                            temp.SetValue(item, null, null);
+                                            propertyInfo.SetValue(item, null, null);
                                             break;
                                         case "Int":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Int32":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Double":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Single":
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                         case "Boolean":
-                                            temp.SetValue(item, false, null);
+                                            propertyInfo.SetValue(item, false, null);
                                             break;
                                         case "Nullable`1":
-                                            temp.SetValue(item, null, null);
+                                            propertyInfo.SetValue(item, null, null);
                                             break;
                                         default:
-                                            temp.SetValue(item, 0, null);
+                                            propertyInfo.SetValue(item, 0, null);
                                             break;
                                     }
                                 }
@@ -104,10 +104,10 @@ namespace NCCQuiz.DAL
                             }
                         }
 
-                        List.Add(item);
+                        items.Add(item);
                     }
 
-                    return List;
+                    return items;
                 }
             }
         }
@@ -129,7 +129,7 @@ namespace NCCQuiz.DAL
                     // example, D'Alba is written as 'D''Alba'.
                     System.Text.StringBuilder sql = new System.Text.StringBuilder("UPDATE TIPO_ENTE SET DESCRIZIONE='" + SqlText(item.Descrizione) + "' ");
                     // The ID is an integer and is concatenated without quotes.
-                    sql.Append("" + ("WHERE TIPOENTEID=" + item.TipoEnteID));
+                    sql.Append("WHERE TIPOENTEID=" + item.TipoEnteID);
                     retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
                 }
 
@@ -182,14 +182,14 @@ namespace NCCQuiz.DAL
                     // Referencing entities go first, so the type row has no ENTI rows pointing at
                     // it when it is removed.
                     System.Text.StringBuilder sql = new System.Text.StringBuilder("DELETE FROM ENTI ");
-                    sql.Append("" + ("WHERE TIPOENTEID=" + item.TipoEnteID));
+                    sql.Append("WHERE TIPOENTEID=" + item.TipoEnteID);
 
                     retval = db.ExecuteNonQuery(sql.ToString(), System.Data.CommandType.Text, null);
                     // The type row is only deleted when the first statement did not report -1.
                     if (retval > -1)
                     {
                         System.Text.StringBuilder sql2 = new System.Text.StringBuilder("DELETE FROM TIPO_ENTE ");
-                        sql2.Append("" + ("WHERE TIPOENTEID=" + item.TipoEnteID));
+                        sql2.Append("WHERE TIPOENTEID=" + item.TipoEnteID);
                         retval = db.ExecuteNonQuery(sql2.ToString(), System.Data.CommandType.Text, null);
                     }
                 }
