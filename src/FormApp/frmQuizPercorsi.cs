@@ -368,8 +368,8 @@ namespace NCCQuiz.FormApp
 
                 // The same street can be added more than once. The last entry with this ID is
                 // removed, whichever of the duplicate rows is selected.
-                var srvRemove = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
-                listaVieRisposte.Remove(srvRemove);
+                var itemRemove = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
+                listaVieRisposte.Remove(itemRemove);
 
                 grdVieImpostate.DataSource = null;
                 grdVieImpostate.DataSource = new List<Vie>(listaVieRisposte);

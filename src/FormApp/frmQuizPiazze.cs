@@ -188,8 +188,8 @@ namespace NCCQuiz.FormApp
                 int IDVia = int.Parse(grdVieImpostate.Rows[grdVieImpostate.SelectedRows[0].Index].Cells[0].Value.ToString());
                 // Only the last entry with this ID is removed, so a street added twice needs two
                 // clicks.
-                Entity.Vie list = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
-                listaVieRisposte.Remove(list);
+                Entity.Vie itemRemove = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
+                listaVieRisposte.Remove(itemRemove);
                 // A copy is bound: bound again, the same list keeps its old current row,
                 // which a removed answer may have left out of range.
                 grdVieImpostate.DataSource = null;
