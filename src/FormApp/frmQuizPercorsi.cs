@@ -242,14 +242,14 @@ namespace NCCQuiz.FormApp
                                 where n.Nome.Contains(txtFilter.Text.ToUpper())
                                 select n;
 
-                List<Vie> item = new List<Vie>();
+                List<Vie> lista = new List<Vie>();
                 foreach (var d in listItems)
                 {
-                    item.Add(d);
+                    lista.Add(d);
                 }
 
 
-                grdVieDisponibili.DataSource = item;
+                grdVieDisponibili.DataSource = lista;
 
             }
             catch (Exception ex)

@@ -157,17 +157,17 @@ namespace NCCQuiz.FormApp
 
                     // Contains is case-sensitive and the typed text is upper-cased, so only
                     // upper-case letters in Nome match.
-                    var data = listaVieDisponibili.Where(n => n.Nome.Contains(txtFilter.Text.ToUpper()));
+                    var queryList = listaVieDisponibili.Where(n => n.Nome.Contains(txtFilter.Text.ToUpper()));
 
-                    List<Entity.Vie> dati = new List<Entity.Vie>();
-                    foreach (var item in data)
+                    List<Entity.Vie> lista = new List<Entity.Vie>();
+                    foreach (var item in queryList)
                     {
-                        dati.Add(item);
+                        lista.Add(item);
                     }
 
                     // The query is copied into a List because the grid binds to an IList, not to a
                     // bare IEnumerable.
-                    grdVieDisponibili.DataSource = dati;
+                    grdVieDisponibili.DataSource = lista;
                 }
                 catch (Exception ex)
                 {
