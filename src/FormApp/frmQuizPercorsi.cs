@@ -314,7 +314,7 @@ namespace NCCQuiz.FormApp
                     return;
                 }
                 Ordine = 0;
-                foreach (PercorsiDettaglioVia item2 in listaPercorsiDettaglio)
+                foreach (PercorsiDettaglioVia itemCorretto in listaPercorsiDettaglio)
                 {
                     Ordine++;
                     try
@@ -323,9 +323,9 @@ namespace NCCQuiz.FormApp
                         // street at the same position as the expected one. Last() throws when no
                         // answer has that number, and the catch below counts that as a wrong
                         // route.
-                        var find = listaPercorsiRisposta.Where(o => o.Ordine == Ordine).Last();
+                        var risposta = listaPercorsiRisposta.Where(o => o.Ordine == Ordine).Last();
 
-                        if (item2.IDVia != find.IDVia)
+                        if (itemCorretto.IDVia != risposta.IDVia)
                         {
                             MessageBox.Show("Percorso non corretto, riprova e fai attenzione all'ordine.", "NCC Quiz", MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
