@@ -290,8 +290,8 @@ namespace NCCQuiz.FormApp
                 PercorsiDettaglio item;
                 int Ordine = 0;
 
-                // Grid row order is the answer order. The grid is bound to listaVieRisposte, so
-                // the order is the order in which streets were added.
+                // Grid row order is the answer order. The grid is bound to a copy of
+                // listaVieRisposte, so the order is the order in which streets were added.
                 foreach (DataGridViewRow riga in grdVieImpostate.Rows)
                 {
                     Ordine++;
