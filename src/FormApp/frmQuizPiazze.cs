@@ -395,7 +395,7 @@ namespace NCCQuiz.FormApp
 
                 Entity.Vie itemVia;
                 // The map forms take Entity.Vie, so each correct street is copied into one.
-                List<Entity.Vie> listRisposteCorretteParent = new List<Entity.Vie>();
+                List<Entity.Vie> listaVie = new List<Entity.Vie>();
                 foreach (var itemCorretto in listRisposteCorrette)
                 {
                     itemVia = new Entity.Vie();
@@ -404,7 +404,7 @@ namespace NCCQuiz.FormApp
                     itemVia.Latitude = itemCorretto.Latitude;
                     itemVia.Longitude = itemCorretto.Longitude;
 
-                    listRisposteCorretteParent.Add(itemVia);
+                    listaVie.Add(itemVia);
                 }
 
 
@@ -418,7 +418,7 @@ namespace NCCQuiz.FormApp
                             frmBrowser f = new frmBrowser();
                             f.MdiParent = this.MdiParent;
                             f.Text = "Mappa Confluenze: ";
-                            f.ListaVie = listRisposteCorretteParent;
+                            f.ListaVie = listaVie;
                             f.Show();
                             break;
 
@@ -427,7 +427,7 @@ namespace NCCQuiz.FormApp
                             frmMaps m = new frmMaps();
                             m.MdiParent = this.MdiParent;
                             m.Text = "Mappa Confluenze: ";
-                            m.ListaVie = listRisposteCorretteParent;
+                            m.ListaVie = listaVie;
                             m.Show();
                             break;
 
@@ -458,7 +458,7 @@ namespace NCCQuiz.FormApp
 
 
                 Entity.Vie itemVia;
-                List<Entity.Vie> listRisposteCorretteParent = new List<Entity.Vie>();
+                List<Entity.Vie> listaVie = new List<Entity.Vie>();
                 foreach (var itemCorretto in listRisposteCorrette)
                 {
                     itemVia = new Entity.Vie();
@@ -467,13 +467,13 @@ namespace NCCQuiz.FormApp
                     itemVia.Latitude = itemCorretto.Latitude;
                     itemVia.Longitude = itemCorretto.Longitude;
 
-                    listRisposteCorretteParent.Add(itemVia);
+                    listaVie.Add(itemVia);
                 }
 
 
                 frmQuizPiazzeDettaglio f = new frmQuizPiazzeDettaglio();
                 f.MdiParent = this.MdiParent;
-                f.ListaVie = listRisposteCorretteParent;
+                f.ListaVie = listaVie;
                 f.Show();
             }
 
