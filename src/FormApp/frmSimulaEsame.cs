@@ -199,11 +199,11 @@ namespace NCCQuiz.FormApp
                 // Shuffles the IDDomanda values of this language's questions and keeps the first
                 // four, so the four are always distinct. With fewer than four questions, fewer are
                 // taken.
-                List<int> _temp = listaDomandeLS.Select(d => d.IDDomanda).OrderBy(x => rndDLS.Next()).Take(4).ToList();
+                List<int> _idDomandeLS = listaDomandeLS.Select(d => d.IDDomanda).OrderBy(x => rndDLS.Next()).Take(4).ToList();
 
-                foreach (int _t in _temp)
+                foreach (int _id in _idDomandeLS)
                 {
-                    NDomandeRandomLS.Add(_t);
+                    NDomandeRandomLS.Add(_id);
                 }
 
                 // liste domande quiz
