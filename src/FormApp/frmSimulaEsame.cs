@@ -872,10 +872,10 @@ namespace NCCQuiz.FormApp
                             // Column 2 is compared with the question ID and column 1 with the
                             // answer ID, both as text. The indexes follow the column order
                             // generated from RisposteEsame.
-                            string strRU_IDLN = dgvRisposte.Rows[row.Index].Cells[2].Value.ToString();
-                            string strRU_IDDN = dgvRisposte.Rows[row.Index].Cells[1].Value.ToString();
-                            if ((strRU_IDLN.Equals(_riUtente.IDDomanda.ToString()))
-                                && (strRU_IDDN.Equals(_riUtente.IDRisposta.ToString())))
+                            string strRU_IDDN = dgvRisposte.Rows[row.Index].Cells[2].Value.ToString();
+                            string strRU_IDRN = dgvRisposte.Rows[row.Index].Cells[1].Value.ToString();
+                            if ((strRU_IDDN.Equals(_riUtente.IDDomanda.ToString()))
+                                && (strRU_IDRN.Equals(_riUtente.IDRisposta.ToString())))
                             {
                                 dgvRisposte.Rows[row.Index].Cells[4].Value = true;
                                 dgvRisposte.Rows[row.Index].DefaultCellStyle.SelectionBackColor = Color.Maroon;
