@@ -106,7 +106,7 @@ namespace NCCQuiz.FormApp
                         CaricaVie();
                         // The timer starts after the street list is loaded, so loading time is not
                         // counted.
-                        txtInizio.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss"); ;
+                        txtInizio.Text = DateTime.Now.ToString("dd/MM/yyyy HH:mm:ss");
                         // A new station starts an empty answer list; btnAdd does nothing while
                         // this list is null, so answers can only be added once a real station has
                         // been picked.
