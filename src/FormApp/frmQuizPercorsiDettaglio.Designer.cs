@@ -3,11 +3,10 @@ namespace NCCQuiz.FormApp
     partial class frmQuizPercorsiDettaglio
     {
         private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.DataGridView grdViePercorso;
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components != null)
+            if (disposing && (components != null))
             {
                 components.Dispose();
             }
@@ -47,5 +46,7 @@ namespace NCCQuiz.FormApp
             ((System.ComponentModel.ISupportInitialize)(this.grdViePercorso)).EndInit();
             this.ResumeLayout(false);
         }
+
+        private System.Windows.Forms.DataGridView grdViePercorso;
     }
 }
