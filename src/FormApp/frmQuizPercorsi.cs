@@ -242,14 +242,14 @@ namespace NCCQuiz.FormApp
                                 where n.Nome.Contains(txtFilter.Text.ToUpper())
                                 select n;
 
-                List<Vie> item = new List<Vie>();
+                List<Vie> lista = new List<Vie>();
                 foreach (var d in listItems)
                 {
-                    item.Add(d);
+                    lista.Add(d);
                 }
 
 
-                grdVieDisponibili.DataSource = item;
+                grdVieDisponibili.DataSource = lista;
 
             }
             catch (Exception ex)
@@ -290,8 +290,8 @@ namespace NCCQuiz.FormApp
                 PercorsiDettaglio item;
                 int Ordine = 0;
 
-                // Grid row order is the answer order. The grid is bound to listaVieRisposte, so
-                // the order is the order in which streets were added.
+                // Grid row order is the answer order. The grid is bound to a copy of
+                // listaVieRisposte, so the order is the order in which streets were added.
                 foreach (DataGridViewRow riga in grdVieImpostate.Rows)
                 {
                     Ordine++;
@@ -314,7 +314,7 @@ namespace NCCQuiz.FormApp
                     return;
                 }
                 Ordine = 0;
-                foreach (PercorsiDettaglioVia item2 in listaPercorsiDettaglio)
+                foreach (PercorsiDettaglioVia itemCorretto in listaPercorsiDettaglio)
                 {
                     Ordine++;
                     try
@@ -323,9 +323,9 @@ namespace NCCQuiz.FormApp
                         // street at the same position as the expected one. Last() throws when no
                         // answer has that number, and the catch below counts that as a wrong
                         // route.
-                        var find = listaPercorsiRisposta.Where(o => o.Ordine == Ordine).Last();
+                        var risposta = listaPercorsiRisposta.Where(o => o.Ordine == Ordine).Last();
 
-                        if (item2.IDVia != find.IDVia)
+                        if (itemCorretto.IDVia != risposta.IDVia)
                         {
                             MessageBox.Show("Percorso non corretto, riprova e fai attenzione all'ordine.", "NCC Quiz", MessageBoxButtons.OK,
                                 MessageBoxIcon.Error);
@@ -368,8 +368,8 @@ namespace NCCQuiz.FormApp
 
                 // The same street can be added more than once. The last entry with this ID is
                 // removed, whichever of the duplicate rows is selected.
-                var srvRemove = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
-                listaVieRisposte.Remove(srvRemove);
+                var itemRemove = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
+                listaVieRisposte.Remove(itemRemove);
 
                 grdVieImpostate.DataSource = null;
                 grdVieImpostate.DataSource = new List<Vie>(listaVieRisposte);

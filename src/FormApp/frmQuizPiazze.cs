@@ -157,17 +157,17 @@ namespace NCCQuiz.FormApp
 
                     // Contains is case-sensitive and the typed text is upper-cased, so only
                     // upper-case letters in Nome match.
-                    var data = listaVieDisponibili.Where(n => n.Nome.Contains(txtFilter.Text.ToUpper()));
+                    var queryList = listaVieDisponibili.Where(n => n.Nome.Contains(txtFilter.Text.ToUpper()));
 
-                    List<Entity.Vie> dati = new List<Entity.Vie>();
-                    foreach (var item in data)
+                    List<Entity.Vie> lista = new List<Entity.Vie>();
+                    foreach (var item in queryList)
                     {
-                        dati.Add(item);
+                        lista.Add(item);
                     }
 
                     // The query is copied into a List because the grid binds to an IList, not to a
                     // bare IEnumerable.
-                    grdVieDisponibili.DataSource = dati;
+                    grdVieDisponibili.DataSource = lista;
                 }
                 catch (Exception ex)
                 {
@@ -188,8 +188,8 @@ namespace NCCQuiz.FormApp
                 int IDVia = int.Parse(grdVieImpostate.Rows[grdVieImpostate.SelectedRows[0].Index].Cells[0].Value.ToString());
                 // Only the last entry with this ID is removed, so a street added twice needs two
                 // clicks.
-                Entity.Vie list = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
-                listaVieRisposte.Remove(list);
+                Entity.Vie itemRemove = listaVieRisposte.Where(v => v.IDVia == IDVia).Last();
+                listaVieRisposte.Remove(itemRemove);
                 // A copy is bound: bound again, the same list keeps its old current row,
                 // which a removed answer may have left out of range.
                 grdVieImpostate.DataSource = null;
@@ -395,7 +395,7 @@ namespace NCCQuiz.FormApp
 
                 Entity.Vie itemVia;
                 // The map forms take Entity.Vie, so each correct street is copied into one.
-                List<Entity.Vie> listRisposteCorretteParent = new List<Entity.Vie>();
+                List<Entity.Vie> listaVie = new List<Entity.Vie>();
                 foreach (var itemCorretto in listRisposteCorrette)
                 {
                     itemVia = new Entity.Vie();
@@ -404,7 +404,7 @@ namespace NCCQuiz.FormApp
                     itemVia.Latitude = itemCorretto.Latitude;
                     itemVia.Longitude = itemCorretto.Longitude;
 
-                    listRisposteCorretteParent.Add(itemVia);
+                    listaVie.Add(itemVia);
                 }
 
 
@@ -418,7 +418,7 @@ namespace NCCQuiz.FormApp
                             frmBrowser f = new frmBrowser();
                             f.MdiParent = this.MdiParent;
                             f.Text = "Mappa Confluenze: ";
-                            f.ListaVie = listRisposteCorretteParent;
+                            f.ListaVie = listaVie;
                             f.Show();
                             break;
 
@@ -427,7 +427,7 @@ namespace NCCQuiz.FormApp
                             frmMaps m = new frmMaps();
                             m.MdiParent = this.MdiParent;
                             m.Text = "Mappa Confluenze: ";
-                            m.ListaVie = listRisposteCorretteParent;
+                            m.ListaVie = listaVie;
                             m.Show();
                             break;
 
@@ -458,7 +458,7 @@ namespace NCCQuiz.FormApp
 
 
                 Entity.Vie itemVia;
-                List<Entity.Vie> listRisposteCorretteParent = new List<Entity.Vie>();
+                List<Entity.Vie> listaVie = new List<Entity.Vie>();
                 foreach (var itemCorretto in listRisposteCorrette)
                 {
                     itemVia = new Entity.Vie();
@@ -467,13 +467,13 @@ namespace NCCQuiz.FormApp
                     itemVia.Latitude = itemCorretto.Latitude;
                     itemVia.Longitude = itemCorretto.Longitude;
 
-                    listRisposteCorretteParent.Add(itemVia);
+                    listaVie.Add(itemVia);
                 }
 
 
                 frmQuizPiazzeDettaglio f = new frmQuizPiazzeDettaglio();
                 f.MdiParent = this.MdiParent;
-                f.ListaVie = listRisposteCorretteParent;
+                f.ListaVie = listaVie;
                 f.Show();
             }
 

@@ -199,11 +199,11 @@ namespace NCCQuiz.FormApp
                 // Shuffles the IDDomanda values of this language's questions and keeps the first
                 // four, so the four are always distinct. With fewer than four questions, fewer are
                 // taken.
-                List<int> _temp = listaDomandeLS.Select(d => d.IDDomanda).OrderBy(x => rndDLS.Next()).Take(4).ToList();
+                List<int> _idDomandeLS = listaDomandeLS.Select(d => d.IDDomanda).OrderBy(x => rndDLS.Next()).Take(4).ToList();
 
-                foreach (int _t in _temp)
+                foreach (int _id in _idDomandeLS)
                 {
-                    NDomandeRandomLS.Add(_t);
+                    NDomandeRandomLS.Add(_id);
                 }
 
                 // liste domande quiz
@@ -872,10 +872,10 @@ namespace NCCQuiz.FormApp
                             // Column 2 is compared with the question ID and column 1 with the
                             // answer ID, both as text. The indexes follow the column order
                             // generated from RisposteEsame.
-                            string strRU_IDLN = dgvRisposte.Rows[row.Index].Cells[2].Value.ToString();
-                            string strRU_IDDN = dgvRisposte.Rows[row.Index].Cells[1].Value.ToString();
-                            if ((strRU_IDLN.Equals(_riUtente.IDDomanda.ToString()))
-                                && (strRU_IDDN.Equals(_riUtente.IDRisposta.ToString())))
+                            string strRU_IDDN = dgvRisposte.Rows[row.Index].Cells[2].Value.ToString();
+                            string strRU_IDRN = dgvRisposte.Rows[row.Index].Cells[1].Value.ToString();
+                            if ((strRU_IDDN.Equals(_riUtente.IDDomanda.ToString()))
+                                && (strRU_IDRN.Equals(_riUtente.IDRisposta.ToString())))
                             {
                                 dgvRisposte.Rows[row.Index].Cells[4].Value = true;
                                 dgvRisposte.Rows[row.Index].DefaultCellStyle.SelectionBackColor = Color.Maroon;
