@@ -180,10 +180,10 @@ namespace NCCQuiz
 
         private void mnuGestisciEnti_Click(object sender, EventArgs e)
         {
-            frmDefinisciTipoEnte frmEnti = new frmDefinisciTipoEnte();
-            frmEnti.MdiParent = this;
-            frmEnti.Text = "Imposta i Tipi di Enti: ";
-            frmEnti.Show();
+            frmDefinisciTipoEnte frmDefinisciTipoEnte = new frmDefinisciTipoEnte();
+            frmDefinisciTipoEnte.MdiParent = this;
+            frmDefinisciTipoEnte.Text = "Imposta i Tipi di Enti: ";
+            frmDefinisciTipoEnte.Show();
         }
 
         private void mnuImpostaEnti_Click(object sender, EventArgs e)
