@@ -90,10 +90,10 @@ namespace NCCQuiz.FormApp
             {
                 // The business object is created only after a Yes answer, so declining the prompt
                 // opens nothing; finally disposes it whether Delete succeeds or throws.
-                BLL.Trend objSett = new BLL.Trend();
+                BLL.Trend objTrend = new BLL.Trend();
                 try
                 {
-                    int cnt = objSett.Delete();
+                    int cnt = objTrend.Delete();
                     // The success message appears only when at least one row was removed; clearing
                     // an already empty trend shows nothing.
                     if (cnt>0)
@@ -107,7 +107,7 @@ namespace NCCQuiz.FormApp
                 }
                 finally
                 {
-                    objSett.Dispose();
+                    objTrend.Dispose();
                 }
             }
 
@@ -118,10 +118,10 @@ namespace NCCQuiz.FormApp
             DialogResult dialogResult = MessageBox.Show("Vuoi eliminare il Trend ?", "NCC Quiz", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-                BLL.TrendLS objSett = new BLL.TrendLS();
+                BLL.TrendLS objTrendLS = new BLL.TrendLS();
                 try
                 {
-                    int cnt = objSett.Delete();
+                    int cnt = objTrendLS.Delete();
                     if (cnt > 0)
                     {
                         MessageBox.Show("Trend azzerato correttamente.", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -133,7 +133,7 @@ namespace NCCQuiz.FormApp
                 }
                 finally
                 {
-                    objSett.Dispose();
+                    objTrendLS.Dispose();
                 }
             }
 
@@ -144,10 +144,10 @@ namespace NCCQuiz.FormApp
             DialogResult dialogResult = MessageBox.Show("Vuoi eliminare il Trend Esame ?", "NCC Quiz", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-                BLL.TrendEsame objSett = new BLL.TrendEsame();
+                BLL.TrendEsame objTrendEsame = new BLL.TrendEsame();
                 try
                 {
-                    int cnt = objSett.Delete();
+                    int cnt = objTrendEsame.Delete();
                     if (cnt > 0)
                     {
                         MessageBox.Show("Trend azzerato correttamente.", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -159,7 +159,7 @@ namespace NCCQuiz.FormApp
                 }
                 finally
                 {
-                    objSett.Dispose();
+                    objTrendEsame.Dispose();
                 }
             }
 
@@ -170,12 +170,12 @@ namespace NCCQuiz.FormApp
             DialogResult dialogResult = MessageBox.Show("Vuoi eliminare tutti i percorsi ?", "NCC Quiz", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-                BLL.Percorsi objSett = new BLL.Percorsi();
+                BLL.Percorsi objPercorsi = new BLL.Percorsi();
                 try
                 {
                     // Routes, squares and questions use DeleteAll, while the trend tables use
                     // Delete; both return the count of rows removed.
-                    int cnt = objSett.DeleteAll();
+                    int cnt = objPercorsi.DeleteAll();
                     if (cnt > 0)
                     {
                         MessageBox.Show("Percorsi eliminati correttamente.", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -187,7 +187,7 @@ namespace NCCQuiz.FormApp
                 }
                 finally
                 {
-                    objSett.Dispose();
+                    objPercorsi.Dispose();
                 }
             }
         }
@@ -197,10 +197,10 @@ namespace NCCQuiz.FormApp
             DialogResult dialogResult = MessageBox.Show("Vuoi eliminare tutte le piazze e sue confluenze ?", "NCC Quiz", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-                BLL.Piazze objSett = new BLL.Piazze();
+                BLL.Piazze objPiazze = new BLL.Piazze();
                 try
                 {
-                    int cnt = objSett.DeleteAll();
+                    int cnt = objPiazze.DeleteAll();
                     if (cnt > 0)
                     {
                         MessageBox.Show("Piazze eliminate correttamente.", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -212,7 +212,7 @@ namespace NCCQuiz.FormApp
                 }
                 finally
                 {
-                    objSett.Dispose();
+                    objPiazze.Dispose();
                 }
             }
         }
@@ -222,10 +222,10 @@ namespace NCCQuiz.FormApp
             DialogResult dialogResult = MessageBox.Show("Vuoi eliminare tutte le domande e risposte ?", "NCC Quiz", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-                BLL.Domande objSett = new BLL.Domande();
+                BLL.Domande objDomande = new BLL.Domande();
                 try
                 {
-                    int cnt = objSett.DeleteAll();
+                    int cnt = objDomande.DeleteAll();
                     if (cnt > 0)
                     {
                         MessageBox.Show("Domande eliminate correttamente.", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -237,7 +237,7 @@ namespace NCCQuiz.FormApp
                 }
                 finally
                 {
-                    objSett.Dispose();
+                    objDomande.Dispose();
                 }
             }
         }
@@ -247,10 +247,10 @@ namespace NCCQuiz.FormApp
             DialogResult dialogResult = MessageBox.Show("Vuoi eliminare tutte le domande in lingua straniera e risposte ?", "NCC Quiz", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
             if (dialogResult == DialogResult.Yes)
             {
-                BLL.DomandeLS objSett = new BLL.DomandeLS();
+                BLL.DomandeLS objDomandeLS = new BLL.DomandeLS();
                 try
                 {
-                    int cnt = objSett.DeleteAll();
+                    int cnt = objDomandeLS.DeleteAll();
                     if (cnt > 0)
                     {
                         MessageBox.Show("Domande eliminate correttamente.", "NCC Quiz", MessageBoxButtons.OK, MessageBoxIcon.Question);
@@ -262,7 +262,7 @@ namespace NCCQuiz.FormApp
                 }
                 finally
                 {
-                    objSett.Dispose();
+                    objDomandeLS.Dispose();
                 }
             }
         }
