@@ -80,11 +80,11 @@ namespace NCCQuiz.FormApp
                 // The filter text is upper-cased, but Contains is case-sensitive, so a name
                 // matches only where it is stored in upper case. An empty filter matches every
                 // name.
-                var tmpLista = listaOspedali.Where(n => n.Descrizione.Contains(txtFilter.Text.ToUpper()));
+                var query = listaOspedali.Where(n => n.Descrizione.Contains(txtFilter.Text.ToUpper()));
                 List<Entity.Ospedali> datasource = new List<Entity.Ospedali>();
-                foreach (var tmpItem in tmpLista)
+                foreach (var ospedale in query)
                 {
-                    datasource.Add(tmpItem);
+                    datasource.Add(ospedale);
                 }
 
                 dgvOspedali.DataSource = datasource;
