@@ -132,12 +132,12 @@ namespace NCCQuiz.FormApp
                 DialogResult dlgRes = MessageBox.Show("Vuoi eliminare il documento selezionato ?", "NCC Quiz", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dlgRes == DialogResult.Yes)
                 {
-                    String IDCliente = "0";
+                    String IDDocumento = "0";
 
                     if (dgvDocumenti.SelectedRows.Count > 0)
                     {
-                        IDCliente = dgvDocumenti.SelectedRows[0].Cells[0].Value.ToString();
-                        int intRtn = objDocumenti.Delete(Int32.Parse(IDCliente));
+                        IDDocumento = dgvDocumenti.SelectedRows[0].Cells[0].Value.ToString();
+                        int intRtn = objDocumenti.Delete(Int32.Parse(IDDocumento));
                         if (intRtn > 0)
                         {
                             // GetFullPath resolves the ini name against the current working
