@@ -223,7 +223,7 @@ namespace NCCQuiz.FormApp
                     return;
                 }
 
-                // Hidden cells: 3 holds IDVia, and 2 holds the description shown as the marker
+                // Cell 3 (hidden) holds IDVia, and cell 2 the description shown as the marker
                 // name.
                 string IDVia = dgvEnti.Rows[e.RowIndex].Cells[3].Value.ToString();
                 string Nome = dgvEnti.Rows[e.RowIndex].Cells[2].Value.ToString();
