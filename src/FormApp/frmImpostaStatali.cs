@@ -326,7 +326,7 @@ namespace NCCQuiz.FormApp
 
                         listaVieImpostate.Add(itemVia);
                         // A copy is bound: bound again, the same list keeps its old current row,
-                        // which a removed answer may have left out of range.
+                        // which a removed street may have left out of range.
                         // The columns are regenerated, so they are hidden again below.
                         this.grdVieImpostate.DataSource = null;
                         this.grdVieImpostate.DataSource = new List<Vie>(listaVieImpostate);
@@ -434,7 +434,7 @@ namespace NCCQuiz.FormApp
 
                         listaComuniImpostati.Add(itemComune);
                         // A copy is bound: bound again, the same list keeps its old current row,
-                        // which a removed answer may have left out of range.
+                        // which a removed town may have left out of range.
                         this.grdComuniImpostati.DataSource = null;
                         this.grdComuniImpostati.DataSource = new List<Comuni>(listaComuniImpostati);
 

@@ -91,7 +91,7 @@ namespace NCCQuiz.FormApp
                     {
                         listaVieImpostate.Add(itemVie);
                         // A copy is bound: bound again, the same list keeps its old current row,
-                        // which a removed answer may have left out of range.
+                        // which a removed street may have left out of range.
                         grdVieImpostate.DataSource = null;
                         grdVieImpostate.DataSource = new List<Entity.Vie>(listaVieImpostate);
                     }
